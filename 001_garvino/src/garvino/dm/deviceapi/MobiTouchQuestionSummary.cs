@@ -1,0 +1,103 @@
+using org.apache.commons.lang;
+using System;
+
+namespace garvino.dm.deviceapi
+{
+
+ /// <summary>
+ /// Touch layout with 7 rows per page, still within the 8 array slots. Rows sit at y = 5 + i * 24,
+ /// from 5 to 149. Percent x (400) and total x (320) exceed one byte.
+ /// </summary>
+ internal sealed class MobiTouchQuestionSummary : MobiReportQuestionSummary
+ {
+/// <summary>
+/// The base constructor already builds the first screen, and it calls these overrides.
+/// </summary>
+public MobiTouchQuestionSummary(IMobiReportData pData) : base(pData) {
+     }
+
+     public override int getItemsPerPage() {
+         return 7;
+     }
+
+     public override int getNumberX() {
+         return 40;
+     }
+
+     public override int getBarX() {
+         return 113;
+     }
+
+     public override int getBarLength() {
+         return 255;
+     }
+
+     public override int getPercentX() {
+         return 400;
+     }
+
+     public override int getTotalCorrectX() {
+         return 320;
+     }
+
+     public override int getTotalX() {
+         return 110;
+     }
+
+     public override int getTotalY() {
+         return 179;
+     }
+
+     public override int getItemPosY() {
+         return 5;
+     }
+
+     public override int getNextPosY() {
+         return 24;
+     }
+
+/// <summary>
+/// Replaces the base opening commands, so the fixed bytes the base sends at getTotalX are not sent
+/// here.
+/// </summary>
+protected internal override void initializeScreen() {
+         logger.info("Adding page init data.");
+     screenLines.add(unchecked(new byte[]{(byte)129, (byte)MobiReport.FG_COLOR, (byte)MobiReport.BG_COLOR, (byte)128, 26, 9, 12}));
+     screenLines.add(unchecked(new byte[]{(byte)129, (byte)MobiReport.FG_COLOR, (byte)MobiReport.BG_COLOR}));
+     screenLines.add(new byte[]{(byte)132, 0, 0, (byte)175});
+     screenLines.add(new byte[]{(byte)133, (byte)255, 1});
+     screenLines.add(new byte[]{(byte)132, 1, 0, (byte)175});
+     screenLines.add(new byte[]{(byte)133, (byte)225, 1});
+     }
+
+/// <summary>
+/// The leading command is added only when some field changed, so an unchanged page adds nothing.
+/// </summary>
+protected internal override java.util.ArrayList getLineData() {
+         java.util.ArrayList @out = new java.util.ArrayList();
+         java.util.ArrayList items = base.getLineData();
+         if (items.size() > 0) {
+             @out.add(new byte[]{(byte)128, 30, 9});
+             @out.addAll(items);
+     }
+         return @out;
+     }
+
+/// <summary>
+/// This is still called only when totalCorrectDirty is set.
+/// </summary>
+protected internal override java.util.ArrayList getTotalCorrectReportData() {
+         return getLightwaveFooterData();
+     }
+
+/// <summary>
+/// StringUtils.center pads to 35 characters but never shortens a longer string.
+/// </summary>
+protected internal override string getLighwaveFooterString() {
+         string lineString = java.lang.String.format("%s%s", new object[]{MobiManager.localizeMobiTouchMessage("TOTAL_CORRECT"), totalCorrect});
+         lineString = StringUtils.center(lineString, 35, ' ');
+         return lineString;
+     }
+}
+
+}

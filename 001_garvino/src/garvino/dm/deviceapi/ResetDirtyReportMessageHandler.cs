@@ -1,0 +1,38 @@
+namespace garvino.dm.deviceapi
+{
+    using System.Runtime.CompilerServices;
+
+#if !COMPACT_FRAMEWORK
+#endif
+
+    using ikvm.lang;
+
+    internal sealed class ResetDirtyReportMessageHandler : garvino.dm.deviceapi.MessageHandler
+    {
+
+        private static java.util.logging.Logger logger;
+        private static garvino.dm.ReportEvent e;
+        static ResetDirtyReportMessageHandler() {
+        e = new garvino.dm.ReportEvent(garvino.dm.deviceapi.DmListener.getInstance(), 7);
+        logger = java.util.logging.Logger.getLogger(ikvm.runtime.Util.getClassFromTypeHandle(typeof(garvino.dm.deviceapi.ResetDirtyReportMessageHandler).TypeHandle).getName());
+        }
+	[MethodImpl(MethodImplOptions.NoInlining)]
+internal ResetDirtyReportMessageHandler(){
+}
+[MethodImpl(MethodImplOptions.NoInlining)]
+public override void setMessage(garvino.dm.deviceapi.xml.messages.IClientMessage a) {
+    logger.info("Set message to reset dirty message handler.");
+    if (!(a is garvino.dm.deviceapi.xml.messages.ResetDirtyReportMessage)) {
+        string b = @java.lang.String.format(garvino.dm.deviceapi.MessageHandler.defaultErrorMessageFormat, new object[] {"ResetDirtyReportMessage"});
+        logger.severe(b);
+        string c = b;
+        throw new java.lang.IllegalArgumentException(c);
+    }
+}
+[MethodImpl(MethodImplOptions.NoInlining)]
+public override void execute(){
+    logger.info("Execute reset dirty message handler.");
+    DmListener.getInstance().resetData(e);
+}
+}
+}
