@@ -2,6 +2,7 @@ using System;
 
 using garvino.dm.deviceapi.xml.messages;
 using garvino.dm.deviceapi.xml.SrsListenerMessages;
+using DmListener = garvino.dm.deviceapi.DmListener;
 
 namespace garvino.dm.deviceapi
 {
@@ -10,7 +11,6 @@ namespace garvino.dm.deviceapi
 using Util = ikvm.runtime.Util;
 
 using IClientMessage = garvino.dm.deviceapi.xml.messages.IClientMessage;
-using DmListener = garvino.dm.deviceapi.DmListener;
 using BroadcastInfoMessage = garvino.dm.deviceapi.xml.SrsListenerMessages.BroadcastInfoMessage;
 
 internal sealed class BroadcastInfoMessageHandler : MessageHandler

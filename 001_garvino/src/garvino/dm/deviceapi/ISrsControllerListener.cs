@@ -8,7 +8,7 @@ namespace garvino.dm.deviceapi
 	/// timer.
 	/// </summary>
 	[SourceFile("ISrsControllerListener.java")]
-	internal interface ISrsControllerListener
+	public interface ISrsControllerListener
 	{
 		/// <summary>
 		/// Most requests share one event type. Verbal question, answer, and note requests carry

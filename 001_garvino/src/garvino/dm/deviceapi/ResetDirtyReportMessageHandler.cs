@@ -11,9 +11,9 @@ namespace garvino.dm.deviceapi
     {
 
         private static java.util.logging.Logger logger;
-        private static garvino.dm.ReportEvent e;
+        private static garvino.dm.deviceapi.ReportEvent e;
         static ResetDirtyReportMessageHandler() {
-        e = new garvino.dm.ReportEvent(garvino.dm.deviceapi.DmListener.getInstance(), 7);
+        e = new garvino.dm.deviceapi.ReportEvent(garvino.dm.deviceapi.DmListener.getInstance(), 7);
         logger = java.util.logging.Logger.getLogger(ikvm.runtime.Util.getClassFromTypeHandle(typeof(garvino.dm.deviceapi.ResetDirtyReportMessageHandler).TypeHandle).getName());
         }
 	[MethodImpl(MethodImplOptions.NoInlining)]

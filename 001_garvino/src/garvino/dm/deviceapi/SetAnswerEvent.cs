@@ -5,7 +5,7 @@ namespace garvino.dm.deviceapi {
 	/// <summary>
 	/// answer stays null until setAnswer is called.
 	/// </summary>
-	sealed class SetAnswerEvent : SrsControllerEvent {
+	public sealed class SetAnswerEvent : SrsControllerEvent {
 		
 		private String answer;
 		

@@ -54,6 +54,7 @@ using global::java.lang;
             }
             return matchType(a);
         }
+        Transform Matcher.match(object a) { return match((java.lang.Class)a); }
 
 
         private Matcher primitive;

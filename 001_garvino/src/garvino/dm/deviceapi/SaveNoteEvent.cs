@@ -1,0 +1,13 @@
+namespace garvino.dm.deviceapi
+{
+	/// <summary>
+	/// The request to save a note.
+	/// </summary>
+	[global::IKVM.Attributes.SourceFile(null)]
+	public sealed class SaveNoteEvent : SrsControllerEvent
+	{
+		public SaveNoteEvent(object obj) : base(obj)
+		{
+		}
+	}
+}
