@@ -1,6 +1,7 @@
 using System.Collections.Concurrent;
 using System.Text.RegularExpressions;
 using System.Threading;
+using System.Threading.Tasks;
 using garvino.dm.deviceapi;
 using garvino.dm.deviceapi.xml;
 using Xunit;
@@ -17,14 +18,24 @@ namespace Tests
         private readonly FakeDeviceManager dm = FakeDeviceManager.Shared;
 
         [Fact]
-        public void GetInstanceThrowsWithoutDeviceManager()
+        public void WithoutDeviceManagerGetInstanceThrowsAndBatchesGiveUp()
         {
-            eIServices.getInstance();
+            eIServices eis = eIServices.getInstance();
             dm.Stop();
             try
             {
                 SpinWait.SpinUntil(() => !DeviceManagerClient.getInstance().isConnected(), 5000);
                 Assert.ThrowsAny<java.lang.Exception>(() => eIServices.getInstance());
+
+                var session = new Session();
+                for (int i = 0; i < 401; i++) session.responders.add(new Responder());
+                var test = new TestDouble();
+                for (int i = 0; i < 41; i++) test.questions.add(new Question());
+                var tests = new java.util.ArrayList();
+                tests.add(test);
+                Task<bool> started = Task.Run(() => eis.startClass(session, session) | eis.startVoting(tests));
+                Assert.True(started.Wait(10000));
+                Assert.False(started.Result);
             }
             finally
             {

@@ -80,6 +80,9 @@ namespace Tests
             Assert.Equal(-1, ana.GetState());
             ana.MoveNext();
             Assert.Equal(1, ana.CurrentQuestionNum);
+
+            test.Questions.RemoveAt(0);
+            Assert.Equal(100, test.TestEntries[1].GetPercentageComplete());
         }
 
         [Fact]

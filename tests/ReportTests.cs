@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Xml.Linq;
 using garvino.dm.deviceapi;
 using Xunit;
@@ -55,6 +56,42 @@ namespace Tests
             Assert.Equal(title, shownTitle);
             foreach (string text in texts.Split('|'))
                 Assert.Contains(text, screen);
+        }
+
+        /// <summary>The first screen's opening command sets the columns its lines are drawn in later.</summary>
+        [Theory]
+        [InlineData(1, 320, 5, 26)]
+        [InlineData(3, 480, 4, 30)]
+        public void FirstScreenSetsTheColumnsOfItsLines(int type, int width, int at, int columns)
+        {
+            Graphics(width, true);
+            string title;
+            Assert.Equal(columns, Show(MobiReportType.values()[type], out title)[at]);
+        }
+
+        [Fact]
+        public void FailedShowLeavesPagingAndShowingWorking()
+        {
+            string title;
+            MobiReportType type = MobiReportType.STUDENT_RESPONSE_REPORT;
+            Show(type, out title);
+            MobiReportData broken = Data();
+            broken.setStudentResponsesPerQuestion(null);
+            Assert.ThrowsAny<Exception>(() => svc.showReport(broken, type));
+            Page("next");
+            Assert.True(Task.Run(() => Show(type, out title)).Wait(5000));
+        }
+
+        [Fact]
+        public void PackingKeepsAFullFirstLineWithoutAnEmptyBlock()
+        {
+            var report = (MobiReport)new MobiReportGenerator().createSessionSummaryReport(Data());
+            var lines = new java.util.ArrayList();
+            lines.add(Enumerable.Repeat((byte)'A', 32).ToArray());
+            lines.add(new byte[] { 1, 2 });
+            java.util.List blocks = report.optimizeLineData(lines);
+            Assert.Equal(2, blocks.size());
+            Assert.Equal(lines.get(0), blocks.get(0));
         }
 
         [Fact]

@@ -12,16 +12,13 @@ namespace org.simpleframework.xml
 	}
 
 	/// <summary>
-	/// [Root] on a class. Name/Strict are the upper-case spellings some files use; they set the same values.
+	/// [Root] on a class.
 	/// </summary>
 	[System.AttributeUsage(System.AttributeTargets.Class, Inherited = false)]
 	public sealed class RootAttribute : System.Attribute, Root
 	{
 		public string name = "";
 		public bool strict = true;
-
-		public string Name { get { return name; } set { name = value; } }
-		public bool Strict { get { return strict; } set { strict = value; } }
 
 		string Root.name() { return name; }
 		bool Root.strict() { return strict; }
@@ -53,8 +50,6 @@ namespace org.simpleframework.xml
 			}
 		}
 
-		public bool Required { get { return @required; } set { @required = value; } }
-
 		string Attribute.name() { return name; }
 		bool Attribute.@required() { return @required; }
 		string Attribute.empty() { return empty; }
@@ -66,8 +61,6 @@ namespace org.simpleframework.xml
 		public string name = "";
 		public bool @required = true;
 		public bool data;
-
-		public bool Required { get { return @required; } set { @required = value; } }
 
 		string Element.name() { return name; }
 		bool Element.@required() { return @required; }

@@ -142,6 +142,7 @@ namespace quaraRel.Forms
             {
                 Log.Warn("Checking the version", ex);
             }
+            verifier.DeviceManagerRegistryKey?.Close();
             ShowOutcome(versionOk ? "Device Manager version is at least " + garviNoDeviceManagerVerifier.MINIMUM_VERSION + "."
                 : "Device Manager version is unknown or below " + garviNoDeviceManagerVerifier.MINIMUM_VERSION + ".");
             bool running = verifier.CheckIfRunning();
@@ -226,16 +227,7 @@ namespace quaraRel.Forms
         private void ShowProgress(ListViewItem item)
         {
             var te = (TestEntry)item.Tag;
-            int percentage;
-            try
-            {
-                percentage = te.GetPercentageComplete();
-            }
-            catch (DivideByZeroException)
-            {
-                // No question the pads can answer: nothing is left open.
-                percentage = 100;
-            }
+            int percentage = te.GetPercentageComplete();
             item.SubItems[0].Text = te.PadId.ToString();
             item.SubItems[1].Text = te.Status;
             item.SubItems[2].Text = te.CurrentQuestionNum + " of " + te.NumOfQuestions;

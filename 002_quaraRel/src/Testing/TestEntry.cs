@@ -222,11 +222,10 @@ namespace quaraRel.Testing
             {
                 QuestionTypes.MultipleChoice mc = (QuestionTypes.MultipleChoice)q;
                 // The letter is mapped to a zero-based choice, so "C" gives 2. A letter below 'A'
-                // gives a negative position, which still passes the check, and an empty answer
-                // throws.
+                // gives a negative position, which the check refuses, and an empty answer throws.
                 int position = answer[0] - 'A';
                 int numOfChoice = mc.Items.Count;
-                if (position < numOfChoice)
+                if (position >= 0 && position < numOfChoice)
                 {
                     Response r = new Response();
                     r.QuestionId = q.QuestionId;
@@ -292,7 +291,9 @@ namespace quaraRel.Testing
                 }
             }
             // Integer division already truncates, so 2 of 3 gives 66. When every question is
-            // unsupported, total is 0 and this throws DivideByZeroException.
+            // unsupported, none is left open, as in ToStatusBarData.
+            if (total == 0)
+                return 100;
             float percentage = (float)Math.Floor((double) (completed * 100 / total));
             return (int) percentage;
         }

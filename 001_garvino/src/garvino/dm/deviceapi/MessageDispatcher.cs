@@ -29,13 +29,15 @@ internal sealed class MessageDispatcher : java.lang.Object , java.lang.Runnable
 	public void add(string message)
 	{
 		// After stop the queue is null, so messages added later are dropped without any log entry.
-		if (this.messageQueue != null)
+		// The field is read once, as stop may null it meanwhile.
+		java.util.concurrent.BlockingQueue queue = this.messageQueue;
+		if (queue != null)
 		{
 			try
 			{
 				// The LinkedBlockingQueue is unbounded, so put only fails when the caller is
 				// interrupted. In that case the message is lost and the failure is logged.
-				this.messageQueue.put((object)message);
+				queue.put((object)message);
 			}
 			catch (java.lang.InterruptedException ex) 
 			{

@@ -341,10 +341,10 @@ namespace garvino.dm.deviceapi
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool showReport(IMobiReportData reportData, MobiReportType reportType)
 		{
-			// The lock is taken and released by hand rather than in a try/finally, so an exception
-			// from report creation, setData or sending leaves it held and blocks every other
-			// navigation and show call.
+			// The finally releases the lock even when report creation, setData or sending throws.
 			this.@lock.@lock();
+			try
+			{
 			int num = 0;
 			// Nothing is built until the device reports its page is ready; a non-null report that
 			// arrives early only sends a report-available notice, and only if graphics
@@ -356,7 +356,6 @@ namespace garvino.dm.deviceapi
 				{
 					DeviceManagerClient.getInstance().sendMessageToServer(MobiManager.reportAvailableMessage);
 				}
-				this.@lock.unlock();
 				return num != 0;
 			}
 			// A pending reset drops the current report so the switch below builds a fresh one and
@@ -452,8 +451,12 @@ namespace garvino.dm.deviceapi
 				this.generateAndSendCurrentPage();
 				num = 1;
 			}
-			this.@lock.unlock();
 			return num != 0;
+			}
+			finally
+			{
+				this.@lock.unlock();
+			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

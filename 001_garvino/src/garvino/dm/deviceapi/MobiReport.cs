@@ -132,17 +132,23 @@ namespace garvino.dm.deviceapi
 		{
 			
 			@lock.@lock();
+			try
+			{
 			
-			logger.info("Preparing next page");
+				logger.info("Preparing next page");
 			
-			int i = getCollectionSize() - 1;
+				int i = getCollectionSize() - 1;
 			
-			if(currentItemNumber + getItemsPerPage() > i)
-				currentItemNumber = currentItemNumber;
-			else
-				currentItemNumber += getItemsPerPage();
+				if(currentItemNumber + getItemsPerPage() > i)
+					currentItemNumber = currentItemNumber;
+				else
+					currentItemNumber += getItemsPerPage();
 			
-			@lock.unlock();
+			}
+			finally
+			{
+				@lock.unlock();
+			}
 		}
 		
 		/// <summary>
@@ -224,15 +230,21 @@ namespace garvino.dm.deviceapi
 		public virtual void  setData(IMobiReportData imrd)
 		{
 			@lock.@lock();
+			try
+			{
 			
-			logger.info("Updating report data");
+				logger.info("Updating report data");
 			
-			data = imrd;
-			screenLines.clear();
-			processData();
-			generateMobiScreenData();
+				data = imrd;
+				screenLines.clear();
+				processData();
+				generateMobiScreenData();
 			
-			@lock.unlock();
+			}
+			finally
+			{
+				@lock.unlock();
+			}
 		}
 		
 		/// <summary>
@@ -289,7 +301,9 @@ namespace garvino.dm.deviceapi
 				}
 				else
 				{
-					optimizedLines.add(optimizeOneLine(pendingLines, i));
+					// Nothing is pending before the first line, so there is no block to flush.
+					if (pendingLines.size() > 0)
+						optimizedLines.add(optimizeOneLine(pendingLines, i));
 					pendingLines.clear();
 					pendingLines.add(byteLine);
 					i = byteLine.Length;

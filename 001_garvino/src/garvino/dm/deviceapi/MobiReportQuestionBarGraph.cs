@@ -53,7 +53,7 @@ namespace garvino.dm.deviceapi {
 		protected internal virtual void initializeScreen() {
 			logger.info("Adding page init data.");
 			screenLines.add(new byte[] { 
-				(byte) PG_FORMAT_TAG, (byte) FG_COLOR, (byte) BG_COLOR, FF, (byte) PG_NUM_ROWS_COLS_TAG, 32, ROWS
+				(byte) PG_FORMAT_TAG, (byte) FG_COLOR, (byte) BG_COLOR, FF, (byte) PG_NUM_ROWS_COLS_TAG, COLS, ROWS
 			});
 		}
 

@@ -54,7 +54,7 @@ namespace garvino.dm.deviceapi {
 		}
 		
 		/// <summary>
-		/// Uses 30 columns instead of the base 32.
+		/// Uses 30 columns instead of the base COLS.
 		/// </summary>
 		protected internal override void initializeScreen() {
 			screenLines.add(new byte[] { 

@@ -62,7 +62,7 @@ public MobiTouchQuestionSummary(IMobiReportData pData) : base(pData) {
 /// </summary>
 protected internal override void initializeScreen() {
          logger.info("Adding page init data.");
-     screenLines.add(unchecked(new byte[]{(byte)129, (byte)MobiReport.FG_COLOR, (byte)MobiReport.BG_COLOR, (byte)128, 26, 9, 12}));
+     screenLines.add(unchecked(new byte[]{(byte)129, (byte)MobiReport.FG_COLOR, (byte)MobiReport.BG_COLOR, (byte)128, 30, 9, 12}));
      screenLines.add(unchecked(new byte[]{(byte)129, (byte)MobiReport.FG_COLOR, (byte)MobiReport.BG_COLOR}));
      screenLines.add(new byte[]{(byte)132, 0, 0, (byte)175});
      screenLines.add(new byte[]{(byte)133, (byte)255, 1});
@@ -91,11 +91,11 @@ protected internal override java.util.ArrayList getTotalCorrectReportData() {
      }
 
 /// <summary>
-/// StringUtils.center pads to 35 characters but never shortens a longer string.
+/// StringUtils.center pads to the 30 columns but never shortens a longer string.
 /// </summary>
 protected internal override string getLighwaveFooterString() {
          string lineString = java.lang.String.format("%s%s", new object[]{MobiManager.localizeMobiTouchMessage("TOTAL_CORRECT"), totalCorrect});
-         lineString = StringUtils.center(lineString, 35, ' ');
+         lineString = StringUtils.center(lineString, 30, ' ');
          return lineString;
      }
 }

@@ -156,13 +156,16 @@ namespace garvino.dm.deviceapi
 							//If sending a large list fails, make it smaller and try again
 							// 0.9 is used that so that size decreases gradually, instead of jumping from 400 to 200
 							int size = list.size();
+							// A single responder that still fails cannot be split any further, so
+							// the catch below ends the breakdown instead of retrying for ever.
+							if (size <= 1)
+								throw new java.io.IOException("BuildRoster failed for a single responder");
 							// Dropping by ten percent steps down gradually. For example, 400
 							// becomes 360, then 324, then 291, so the batch is not halved on the
 							// first failure.
 							chunkSize = (int)(size * 0.90);
-							// A list of one gives (int)(1 * 0.9) == 0. Raising it to 1 keeps
-							// subList(1, 1) from emptying the list, so the batch always keeps one
-							// responder.
+							// A list of two gives (int)(2 * 0.9) == 1, so the batch always keeps
+							// one responder.
 							if (chunkSize <= 0)
 								// Avoid infinite loop if list contains 0 items for some reason and chunkSize gets reset to 0 above
 								chunkSize = 1;
@@ -294,6 +297,9 @@ namespace garvino.dm.deviceapi
 						{
 							//If sending a large list fails, make it smaller and try again
 							// 0.9 is used that so that size decreases gradually, instead of jumping from 40 to 20
+							// A single question that still fails ends the breakdown through the catch below.
+							if (list.size() <= 1)
+								throw new java.io.IOException("BuildTests failed for a single question");
 							chunkSize = (int)(chunkSize * 0.90);
 							if (chunkSize <= 0)
 								// Avoid infinite loop if list contains 0 questions for some reason and chunkSize gets reset to 0 above

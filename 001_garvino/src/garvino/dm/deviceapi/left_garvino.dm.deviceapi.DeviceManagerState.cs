@@ -53,13 +53,19 @@ namespace garvino.dm.deviceapi
 					isr = new global::java.io.FileInputStream(filename);
 					state.load((global::java.io.InputStream)isr);
 					logger.info("DeviceManager state loaded successfully");
-					isr.close();
 				}
 				catch (global::java.io.IOException e)
 				{
 					// Partial data from a failed read is cleared so no half-loaded port survives.
 					state.clear();
 					logger.log(global::java.util.logging.Level.SEVERE, new global::java.lang.StringBuilder().append("Failed to read DeviceManager state file at [").append(filename).append("] - this will prevent the application from connecting to DeviceManager").toString(), (global::System.Exception)e);
+				}
+				finally
+				{
+					if (isr != null)
+					{
+						isr.close();
+					}
 				}
 			}
 			else
@@ -139,6 +145,10 @@ namespace garvino.dm.deviceapi
 							dataFolder.mkdirs();
 						}
 					}
+					else
+					{
+						location = default(string);
+					}
 				}
 			}
 			catch (global::java.lang.Exception e)
@@ -147,8 +157,8 @@ namespace garvino.dm.deviceapi
 				// path whose folder was not created.
 				logger.log(global::java.util.logging.Level.SEVERE, new global::java.lang.StringBuilder().append("Failed to create user profile data folder [").append(location).append("] - falling back to user home file location").toString(), (global::System.Exception)e);
 			}
-			// If APPDATA names a missing folder, its raw value comes back unchanged, without the
-			// trailing backslash or subfolder.
+			// If APPDATA names a missing folder, null comes back, so the caller falls back to the
+			// home folder.
 			return location;
 		}
 
@@ -179,11 +189,17 @@ namespace garvino.dm.deviceapi
 				// The file is removed when the JVM exits, so the port is only available while this
 				// process runs.
 				statefile.deleteOnExit();
-				osr.close();
 			}
 			catch (global::java.io.IOException e)
 			{
 				logger.log(global::java.util.logging.Level.SEVERE, "Unable to write state file - this will prevent client applications from being able to connect to DeviceManager", (global::System.Exception)e);
+			}
+			finally
+			{
+				if (osr != null)
+				{
+					osr.close();
+				}
 			}
 		}
 

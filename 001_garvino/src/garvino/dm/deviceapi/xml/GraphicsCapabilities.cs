@@ -5,19 +5,19 @@ using org.simpleframework.xml.core;
 namespace garvino.dm.deviceapi.xml {
 
 	/// <summary>
-	/// With Strict=false, unknown elements and attributes in the XML are ignored.
+	/// With strict=false, unknown elements and attributes in the XML are ignored.
 	/// </summary>
-	[Root(Name="GraphicsCapabilities", Strict=false)]
+	[Root(name="GraphicsCapabilities", strict=false)]
 	public class GraphicsCapabilities : IGraphicsCapabilities {
         
 		/// <summary>
 		/// Both members are optional. If they are absent, deviceClientArea stays null and
 		/// isAvailable returns false.
 		/// </summary>
-		[Element(Required=false)]
+		[Element(required=false)]
 		private DeviceClientArea deviceClientArea;
 
-		[org.simpleframework.xml.Attribute(Required=false)]
+		[org.simpleframework.xml.Attribute(required=false)]
 		private bool uf;
 		
 		public GraphicsCapabilities() {}

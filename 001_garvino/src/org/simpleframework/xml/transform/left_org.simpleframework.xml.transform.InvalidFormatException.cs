@@ -9,18 +9,17 @@ namespace org.simpleframework.xml.transform
 	{
 
 		/// <summary>
-		/// The text is formatted here and again in the base constructor, so a '%' in the result is
-		/// read as a pattern a second time.
+		/// The text is formatted once, by the base constructor.
 		/// </summary>
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.LineNumberTable(new byte[] { 159, 185, 115 })]
-		public InvalidFormatException(string text, params object[] list) : base(global::java.lang.String.format(text, list), new object[0])
+		public InvalidFormatException(string text, params object[] list) : base(text, list)
 		{
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.LineNumberTable(new byte[] { 6, 119 })]
-		public InvalidFormatException(global::System.Exception cause, string text, params object[] list) : base(global::java.lang.String.format(text, list), new object[]{cause})
+		public InvalidFormatException(global::System.Exception cause, string text, params object[] list) : base(cause, text, list)
 		{
 		}
 	}

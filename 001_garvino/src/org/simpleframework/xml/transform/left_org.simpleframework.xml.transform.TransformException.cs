@@ -11,16 +11,16 @@ namespace org.simpleframework.xml.transform
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.LineNumberTable(new byte[] { 159, 186, 115 })]
-		public TransformException(string text, params object[] list) : base(global::java.lang.String.format(text, list), new object[0])
+		public TransformException(string text, params object[] list) : base(text, list)
 		{
 		}
 
 		/// <summary>
-		/// The cause is passed on through the base constructor's argument list.
+		/// The cause is passed on to the base constructor, which formats the text.
 		/// </summary>
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.LineNumberTable(new byte[] { 7, 119 })]
-		public TransformException(global::System.Exception cause, string text, params object[] list) : base(global::java.lang.String.format(text, list), new object[]{cause})
+		public TransformException(global::System.Exception cause, string text, params object[] list) : base(cause, text, list)
 		{
 		}
 	}

@@ -2,9 +2,9 @@ using org.simpleframework.xml;
 
 namespace garvino.dm.deviceapi.xml.messages {
 	/// <summary>
-	/// Has no fields. Because Strict=false, any child content of the element is ignored.
+	/// Has no fields. Because strict=false, any child content of the element is ignored.
 	/// </summary>
-	[Root(Name="SuccessfulRequest", Strict=false)]
+	[Root(name="SuccessfulRequest", strict=false)]
 	public class SuccessfulRequestMessage : ClientMessage {
 
 	}
