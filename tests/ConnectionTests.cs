@@ -190,17 +190,17 @@ namespace Tests
             public readonly java.util.ArrayList responders = new java.util.ArrayList();
             public java.util.Collection getResponders() { return responders; }
             public RosterType getType() { return RosterType.K12; }
-            public void setClosedSession(bool b) { }
+            public void setClosedSession(bool closedSession) { }
             public bool getClosedSession() { return false; }
-            public void setClassId(string str) { }
+            public void setClassId(string classId) { }
             public string getClassId() { return "c"; }
-            public void setSelfPacedMode(bool b) { }
+            public void setSelfPacedMode(bool selfPacedMode) { }
             public bool getSelfPacedMode() { return false; }
-            public void setBroadcastName(string str) { }
+            public void setBroadcastName(string broadcastName) { }
             public string getBroadcastName() { return "b"; }
-            public void setPingRequest(bool b) { }
+            public void setPingRequest(bool pingRequest) { }
             public bool isPingRequest() { return false; }
-            public void setEnableResponderJoinsAbsentFromRoster(bool b) { }
+            public void setEnableResponderJoinsAbsentFromRoster(bool enableResponderJoinsAbsentFromRoster) { }
             public bool isEnableResponderJoinsAbsentFromRoster() { return false; }
         }
     }

@@ -193,37 +193,37 @@ namespace quaraRel.Testing
         /// <summary>
         /// These setters ignore their input, so the matching getters keep returning fixed values.
         /// </summary>
-        public void setBroadcastName(String str)
+        public void setBroadcastName(String broadcastName)
         {
             //no op
         }
 
-        public void setClassId(String str)
+        public void setClassId(String classId)
         {
             // no op
         }
 
-        public void setClosedSession(bool b)
+        public void setClosedSession(bool closedSession)
         {
             // no op
         }
 
-        public void setPingRequest(bool b)
+        public void setPingRequest(bool pingRequest)
         {
             // no op
         }
 
-        public void setSelfPacedMode(bool b)
+        public void setSelfPacedMode(bool selfPacedMode)
         {
             // no op
         }
 
-        public void setShowAnswerDistributions(bool b)
+        public void setShowAnswerDistributions(bool showAnswerDistributions)
         {
             //no op
         }
 
-        public void setShowCorrectAnswers(bool b)
+        public void setShowCorrectAnswers(bool showCorrectAnswers)
         {
             //no op
         }

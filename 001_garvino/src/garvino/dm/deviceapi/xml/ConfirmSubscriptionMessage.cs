@@ -20,10 +20,10 @@ namespace garvino.dm.deviceapi.xml
         {
         }
 
-        public ConfirmSubscriptionMessage(ConfirmType ct, string str) : this()
+        public ConfirmSubscriptionMessage(ConfirmType ct, string message) : this()
         {
             confirmType = ct.getTypeID();
-            message = str;
+            this.message = message;
         }
 
         /// <summary>

@@ -28,41 +28,41 @@ namespace garvino.dm.deviceapi.xml
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining), IKVM.Attributes.Throws(new string[] { "java.lang.Exception" })]
-		public override org.simpleframework.xml.core.Type getElement(java.lang.Class c, NodeMap nm, java.util.Map m)
+		public override org.simpleframework.xml.core.Type getElement(java.lang.Class type, NodeMap node, java.util.Map map)
 		{
 			// For the three interface types, the class attribute is removed from the node map and
 			// a DmType is returned. DmType then picks the concrete class from the declared type,
 			// whatever the XML says.
-			if (java.lang.Object.instancehelper_equals((java.lang.Object)c, (java.lang.Object)ikvm.runtime.Util.getClassFromTypeHandle(typeof(IQuestion).TypeHandle)) || java.lang.Object.instancehelper_equals((java.lang.Object)c, (java.lang.Object)ikvm.runtime.Util.getClassFromTypeHandle(typeof(IResponder).TypeHandle)) || java.lang.Object.instancehelper_equals((java.lang.Object)c, (java.lang.Object)ikvm.runtime.Util.getClassFromTypeHandle(typeof(IQuestionChoice).TypeHandle)))
+			if (java.lang.Object.instancehelper_equals(type, ikvm.runtime.Util.getClassFromTypeHandle(typeof(IQuestion).TypeHandle)) || java.lang.Object.instancehelper_equals(type, ikvm.runtime.Util.getClassFromTypeHandle(typeof(IResponder).TypeHandle)) || java.lang.Object.instancehelper_equals(type, ikvm.runtime.Util.getClassFromTypeHandle(typeof(IQuestionChoice).TypeHandle)))
 			{
-				nm.@remove(this.CLASS_STR);
-				return new DmXmlStrategy.DmType(c);
+				node.@remove(this.CLASS_STR);
+				return new DmXmlStrategy.DmType(type);
 			}
 			// Other types keep the base handling of the class attribute.
-			return base.getElement(c, nm, m);
+			return base.getElement(type, node, map);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public override bool setElement(java.lang.Class c, object obj, NodeMap nm, java.util.Map m)
+		public override bool setElement(java.lang.Class type, object value, NodeMap node, java.util.Map map)
 		{
 			// The base runs first. The put calls below then overwrite anything it wrote under the
 			// same key for the three interfaces.
-			bool flag = base.setElement(c, obj, nm, m);
-			if (java.lang.Object.instancehelper_equals((java.lang.Object)c, (java.lang.Object)ikvm.runtime.Util.getClassFromTypeHandle(typeof(IQuestion).TypeHandle)))
+			bool skipContent = base.setElement(type, value, node, map);
+			if (java.lang.Object.instancehelper_equals(type, ikvm.runtime.Util.getClassFromTypeHandle(typeof(IQuestion).TypeHandle)))
 			{
 				// These short names are only written. On reading, getElement drops the attribute
 				// and maps by the declared type.
-				nm.put(this.CLASS_STR, "Question");
+				node.put(this.CLASS_STR, "Question");
 			}
-			else if (java.lang.Object.instancehelper_equals((java.lang.Object)c, (java.lang.Object)ikvm.runtime.Util.getClassFromTypeHandle(typeof(IResponder).TypeHandle)))
+			else if (java.lang.Object.instancehelper_equals(type, ikvm.runtime.Util.getClassFromTypeHandle(typeof(IResponder).TypeHandle)))
 			{
-				nm.put(this.CLASS_STR, "Responder");
+				node.put(this.CLASS_STR, "Responder");
 			}
-			else if (java.lang.Object.instancehelper_equals((java.lang.Object)c, (java.lang.Object)ikvm.runtime.Util.getClassFromTypeHandle(typeof(IQuestionChoice).TypeHandle)))
+			else if (java.lang.Object.instancehelper_equals(type, ikvm.runtime.Util.getClassFromTypeHandle(typeof(IQuestionChoice).TypeHandle)))
 			{
-				nm.put(this.CLASS_STR, "Choice");
+				node.put(this.CLASS_STR, "Choice");
 			}
-			return flag;
+			return skipContent;
 		}
 
 		/// <summary>
@@ -86,24 +86,24 @@ namespace garvino.dm.deviceapi.xml
 			{
 				// The three interfaces map to fixed classes. Any other class is used as given and
 				// must have a no-argument constructor.
-				if (java.lang.Object.instancehelper_equals((java.lang.Object)c, (java.lang.Object)ikvm.runtime.Util.getClassFromTypeHandle(typeof(IQuestion).TypeHandle)))
+				if (java.lang.Object.instancehelper_equals(c, ikvm.runtime.Util.getClassFromTypeHandle(typeof(IQuestion).TypeHandle)))
 				{
 					c = ikvm.runtime.Util.getClassFromTypeHandle(typeof(Question).TypeHandle);
 				}
-				else if (java.lang.Object.instancehelper_equals((java.lang.Object)c, (java.lang.Object)ikvm.runtime.Util.getClassFromTypeHandle(typeof(IResponder).TypeHandle)))
+				else if (java.lang.Object.instancehelper_equals(c, ikvm.runtime.Util.getClassFromTypeHandle(typeof(IResponder).TypeHandle)))
 				{
 					c = ikvm.runtime.Util.getClassFromTypeHandle(typeof(Responder).TypeHandle);
 				}
-				else if (java.lang.Object.instancehelper_equals((java.lang.Object)c, (java.lang.Object)ikvm.runtime.Util.getClassFromTypeHandle(typeof(IQuestionChoice).TypeHandle)))
+				else if (java.lang.Object.instancehelper_equals(c, ikvm.runtime.Util.getClassFromTypeHandle(typeof(IQuestionChoice).TypeHandle)))
 				{
 					c = ikvm.runtime.Util.getClassFromTypeHandle(typeof(QuestionChoice).TypeHandle);
 				}
 				// Throws if there is no parameterless constructor. A non-public one is made
 				// accessible before use.
 				java.lang.reflect.Constructor constructor = c.getDeclaredConstructor(new java.lang.Class[0]);
-				if (!((java.lang.reflect.AccessibleObject)constructor).isAccessible())
+				if (!constructor.isAccessible())
 				{
-					((java.lang.reflect.AccessibleObject)constructor).setAccessible(true);
+					constructor.setAccessible(true);
 				}
 				return constructor.newInstance(new object[0]);
 			}
@@ -115,9 +115,9 @@ namespace garvino.dm.deviceapi.xml
 			}
 
 			[IKVM.Attributes.Throws(new string[] { "java.lang.Exception" })]
-			public virtual object getInstance(object obj)
+			public virtual object getInstance(object value)
 			{
-				return obj;
+				return value;
 			}
 
 			public virtual java.lang.Class getType()

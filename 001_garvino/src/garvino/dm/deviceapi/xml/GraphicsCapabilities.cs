@@ -34,8 +34,8 @@ namespace garvino.dm.deviceapi.xml {
 			return this.uf;
 		}
 
-		public virtual void setAvailable(bool b) {
-			this.uf = b;
+		public virtual void setAvailable(bool available) {
+			this.uf = available;
 		}
 	}
 

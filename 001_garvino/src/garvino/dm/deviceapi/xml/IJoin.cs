@@ -7,11 +7,11 @@ namespace garvino.dm.deviceapi.xml
 	{
 		int getChannel();
 
-		void setChannel(int i);
+		void setChannel(int channel);
 
 		string getId();
 
-		void setId(string str);
+		void setId(string id);
 
 		JoinType getType();
 

@@ -14,25 +14,25 @@ namespace garvino.dm.deviceapi.xml
 		/// </summary>
 		short getBatteryLevel();
 
-		void setBatteryLevel(short s);
+		void setBatteryLevel(short batteryLevel);
 		short getKeyPadVersion();
 
-		void setKeyPadVersion(short s);
+		void setKeyPadVersion(short keyPadVersion);
 		string getClickerId();
 
-		void setClickerId(string str);
+		void setClickerId(string clickerId);
 		garvino.dm.deviceapi.xml.KeypadType getKeypadType();
 
 		void setKeypadType(garvino.dm.deviceapi.xml.KeypadType kt);
 		string getStudentId();
 
-		void setStudentId(string str);
+		void setStudentId(string studentId);
 
 		/// <summary>
 		/// The numeric pad ID is separate from the string clicker ID.
 		/// </summary>
 		int getPadID();
 
-		void setPadID(int i);
+		void setPadID(int padID);
 	}
 }

@@ -9,7 +9,7 @@ namespace garvino.dm.deviceapi.xml
 	[SourceFile("IQuestionChoice.java")]
 	public interface IQuestionChoice
 	{
-		void setStem(string str);
+		void setStem(string stem);
 
 		string getStem();
 
@@ -17,12 +17,12 @@ namespace garvino.dm.deviceapi.xml
 		/// <summary>
 		/// Credit is a float, so partial credit can be represented.
 		/// </summary>
-		void setCreditValue(float f);
+		void setCreditValue(float creditValue);
 
 		float getCreditValue();
 
 
-		void setOrder(int i);
+		void setOrder(int order);
 
 		int getOrder();
 
@@ -30,7 +30,7 @@ namespace garvino.dm.deviceapi.xml
 		/// <summary>
 		/// Sequence order is kept separately from order.
 		/// </summary>
-		void setSequenceOrder(int i);
+		void setSequenceOrder(int sequenceOrder);
 
 		int getSequenceOrder();
 	}

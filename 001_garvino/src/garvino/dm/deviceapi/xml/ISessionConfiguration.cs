@@ -9,27 +9,27 @@ namespace garvino.dm.deviceapi.xml
 	[SourceFile("ISessionConfiguration.java")]
 	public interface ISessionConfiguration
 	{
-		void setClosedSession(bool b);
+		void setClosedSession(bool closedSession);
 
 		bool getClosedSession();
 
 
-		void setClassId(string str);
+		void setClassId(string classId);
 
 		string getClassId();
 
 
-		void setSelfPacedMode(bool b);
+		void setSelfPacedMode(bool selfPacedMode);
 
 		bool getSelfPacedMode();
 
 
-		void setBroadcastName(string str);
+		void setBroadcastName(string broadcastName);
 
 		string getBroadcastName();
 
 
-		void setPingRequest(bool b);
+		void setPingRequest(bool pingRequest);
 
 		bool isPingRequest();
 
@@ -37,7 +37,7 @@ namespace garvino.dm.deviceapi.xml
 		/// <summary>
 		/// Controls whether responders not on the roster may join.
 		/// </summary>
-		void setEnableResponderJoinsAbsentFromRoster(bool b);
+		void setEnableResponderJoinsAbsentFromRoster(bool enableResponderJoinsAbsentFromRoster);
 
 		bool isEnableResponderJoinsAbsentFromRoster();
 	}

@@ -11,7 +11,7 @@ namespace garvino.dm.deviceapi.xml
 	{
 		java.util.List getTests();
 
-		void setTests(java.util.List l);
+		void setTests(java.util.List tests);
 
 
 		bool getSelfPacedMode();
@@ -50,10 +50,10 @@ namespace garvino.dm.deviceapi.xml
 		/// </summary>
 		bool showCorrectAnswers();
 
-		void setShowCorrectAnswers(bool b);
+		void setShowCorrectAnswers(bool showCorrectAnswers);
 		bool showAnswerDistributions();
 
 
-		void setShowAnswerDistributions(bool b);
+		void setShowAnswerDistributions(bool showAnswerDistributions);
 	}
 }

@@ -70,20 +70,20 @@ namespace garvino.dm.deviceapi.xml
         }
 
         /// <summary>
-        /// checks validity of parameter i before setting join class member channel
+        /// checks validity of parameter channel before setting join class member channel
         /// </summary>
-        /// <param name="i">i == (1-75) || i == JOIN_CHANNEL</param>
-        public virtual void setChannel(int i)
+        /// <param name="channel">channel == (1-75) || channel == JOIN_CHANNEL</param>
+        public virtual void setChannel(int channel)
         {
             
             // Values outside 1-75 that do not equal JOIN_CHANNEL are ignored without any error, so
             // the old channel stays, e.g. setChannel(76) or setChannel(0) leaves it unchanged. The
-            // channel != i test only skips a write that would change nothing.
-            if (channel != i)
+            // this.channel != channel test only skips a write that would change nothing.
+            if (this.channel != channel)
             {
-                if ((i >= 1 && i <= 75) || i == JOIN_CHANNEL)
+                if ((channel >= 1 && channel <= 75) || channel == JOIN_CHANNEL)
                 {
-                    channel = i;
+                    this.channel = channel;
                 }
             }
         }
@@ -101,10 +101,10 @@ namespace garvino.dm.deviceapi.xml
         /// <summary>
         /// set the string id for the current device.
         /// </summary>
-        /// <param name="str"></param>
-        public virtual void setId(string str)
+        /// <param name="id"></param>
+        public virtual void setId(string id)
         {
-            id = str;
+            this.id = id;
         }
 
 
@@ -126,7 +126,7 @@ namespace garvino.dm.deviceapi.xml
         {
             // Compares by reference, so only the same JoinType instance counts as unchanged; a
             // null jt is stored as given.
-            if((object)type != (object)jt)
+            if(type != jt)
             {
                 type = jt;
             }
@@ -149,7 +149,7 @@ namespace garvino.dm.deviceapi.xml
         /// <param name="cm"></param>
         public virtual void setClickerMode(ClickerMode cm)
         {
-            if ((object)mode != (object)cm)
+            if (mode != cm)
             {
                 mode = cm;
             }

@@ -34,9 +34,9 @@ namespace garvino.dm.deviceapi.xml
 			return padID;
 		}
 
-		public virtual void setPadID(int i)
+		public virtual void setPadID(int padID)
 		{
-			padID = i;
+			this.padID = padID;
 		}
 
 		public virtual string getClickerId()
@@ -44,9 +44,9 @@ namespace garvino.dm.deviceapi.xml
 			return clickerId;
 		}
 
-		public virtual void setClickerId(string str)
+		public virtual void setClickerId(string clickerId)
 		{
-			clickerId = str;
+			this.clickerId = clickerId;
 		}
 
 		public virtual string getStudentId()
@@ -54,9 +54,9 @@ namespace garvino.dm.deviceapi.xml
 			return studentId;
 		}
 
-		public virtual void setStudentId(string str)
+		public virtual void setStudentId(string studentId)
 		{
-			studentId = str;
+			this.studentId = studentId;
 		}
 
 		public virtual short getBatteryLevel()
@@ -64,9 +64,9 @@ namespace garvino.dm.deviceapi.xml
 			return batteryLevel;
 		}
 
-		public virtual void setBatteryLevel(short s)
+		public virtual void setBatteryLevel(short batteryLevel)
 		{
-			batteryLevel = s;
+			this.batteryLevel = batteryLevel;
 		}
 
 		public virtual short getKeyPadVersion()
@@ -74,9 +74,9 @@ namespace garvino.dm.deviceapi.xml
 			return keyPadVersion;
 		}
 
-		public virtual void setKeyPadVersion(short s)
+		public virtual void setKeyPadVersion(short keyPadVersion)
 		{
-			keyPadVersion = s;
+			this.keyPadVersion = keyPadVersion;
 		}
 
 		public virtual KeypadType getKeypadType()

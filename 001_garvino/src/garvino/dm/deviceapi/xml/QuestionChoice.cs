@@ -33,9 +33,9 @@ namespace garvino.dm.deviceapi.xml
 			sequenceOrder = c.getSequenceOrder();
 		}
 
-		public virtual void setStem(string str)
+		public virtual void setStem(string stem)
 		{
-			stem = str;
+			this.stem = stem;
 		}
 
 		public virtual string getStem()
@@ -43,9 +43,9 @@ namespace garvino.dm.deviceapi.xml
 			return stem;
 		}
 
-		public virtual void setCreditValue(float f)
+		public virtual void setCreditValue(float creditValue)
 		{
-			creditValue = f;
+			this.creditValue = creditValue;
 		}
 
 		public virtual float getCreditValue()
@@ -53,9 +53,9 @@ namespace garvino.dm.deviceapi.xml
 			return creditValue;
 		}
 
-		public virtual void setOrder(int i)
+		public virtual void setOrder(int order)
 		{
-			order = i;
+			this.order = order;
 		}
 
 		public virtual int getOrder()
@@ -63,9 +63,9 @@ namespace garvino.dm.deviceapi.xml
 			return order;
 		}
 
-		public virtual void setSequenceOrder(int i)
+		public virtual void setSequenceOrder(int sequenceOrder)
 		{
-			sequenceOrder = i;
+			this.sequenceOrder = sequenceOrder;
 		}
 
 		public virtual int getSequenceOrder()

@@ -90,9 +90,9 @@ namespace garvino.dm.deviceapi.xml
 		/// Each setter overwrites only its own field; no setter validates its input or updates a
 		/// related field.
 		/// </summary>
-		public virtual void setNumericSupported(bool b)
+		public virtual void setNumericSupported(bool numericSupported)
 		{
-			isNumericSupported_Renamed = b;
+			isNumericSupported_Renamed = numericSupported;
 		}
 
 		public virtual bool isNumericSupported()
@@ -100,9 +100,9 @@ namespace garvino.dm.deviceapi.xml
 			return isNumericSupported_Renamed;
 		}
 
-		public virtual void setSmaSupported(bool b)
+		public virtual void setSmaSupported(bool smaSupported)
 		{
-			isSmaSupported_Renamed = b;
+			isSmaSupported_Renamed = smaSupported;
 		}
 
 		public virtual bool isSmaSupported()
@@ -110,9 +110,9 @@ namespace garvino.dm.deviceapi.xml
 			return isSmaSupported_Renamed;
 		}
 
-		public virtual void setSymbolicNumericSupported(bool b)
+		public virtual void setSymbolicNumericSupported(bool symbolicNumericSupported)
 		{
-			isSymbolicNumericSupported_Renamed = b;
+			isSymbolicNumericSupported_Renamed = symbolicNumericSupported;
 		}
 
 		public virtual bool isSymbolicNumericSupported()
@@ -120,9 +120,9 @@ namespace garvino.dm.deviceapi.xml
 			return isSymbolicNumericSupported_Renamed;
 		}
 
-		public virtual void setMaxChoices(int i)
+		public virtual void setMaxChoices(int maxChoices)
 		{
-			maxChoices = i;
+			this.maxChoices = maxChoices;
 		}
 
 		public virtual int getMaxChoices()
@@ -130,9 +130,9 @@ namespace garvino.dm.deviceapi.xml
 			return maxChoices;
 		}
 
-		public virtual void setShouldShowChannel(bool b)
+		public virtual void setShouldShowChannel(bool shouldShowChannel)
 		{
-			shouldShowChannel_Renamed = b;
+			shouldShowChannel_Renamed = shouldShowChannel;
 		}
 
 		/// <summary>
@@ -144,9 +144,9 @@ namespace garvino.dm.deviceapi.xml
 			return shouldShowChannel_Renamed;
 		}
 
-		public virtual void setEssayAnswerSupported(bool b)
+		public virtual void setEssayAnswerSupported(bool essayAnswerSupported)
 		{
-			isEssayAnswerSupported_Renamed = b;
+			isEssayAnswerSupported_Renamed = essayAnswerSupported;
 		}
 
 		public virtual bool isEssayAnswerSupported()
@@ -154,9 +154,9 @@ namespace garvino.dm.deviceapi.xml
 			return isEssayAnswerSupported_Renamed;
 		}
 
-		public virtual void setMaxNumberOfEssayAnswerCharacters(int i)
+		public virtual void setMaxNumberOfEssayAnswerCharacters(int maxNumberOfEssayAnswerCharacters)
 		{
-			maxNumberOfEssayAnswerCharacters = i;
+			this.maxNumberOfEssayAnswerCharacters = maxNumberOfEssayAnswerCharacters;
 		}
 
 		public virtual int getMaxNumberOfEssayAnswerCharacters()
@@ -164,9 +164,9 @@ namespace garvino.dm.deviceapi.xml
 			return maxNumberOfEssayAnswerCharacters;
 		}
 
-		public virtual void setAvailable(bool b)
+		public virtual void setAvailable(bool available)
 		{
-			isAvailable_Renamed = b;
+			isAvailable_Renamed = available;
 		}
 
 		public virtual bool isAvailable()
@@ -174,9 +174,9 @@ namespace garvino.dm.deviceapi.xml
 			return isAvailable_Renamed;
 		}
 
-		public virtual void setMaxNumberOfStudents(int i)
+		public virtual void setMaxNumberOfStudents(int maxNumberOfStudents)
 		{
-			maxNumberOfStudents = i;
+			this.maxNumberOfStudents = maxNumberOfStudents;
 		}
 
 		public virtual int getMaxNumberOfStudents()
@@ -184,9 +184,9 @@ namespace garvino.dm.deviceapi.xml
 			return maxNumberOfStudents;
 		}
 
-		public virtual void setMaxNumberOfTest(int i)
+		public virtual void setMaxNumberOfTest(int maxNumberOfTest)
 		{
-			maxNumberOfTest = i;
+			this.maxNumberOfTest = maxNumberOfTest;
 		}
 
 		public virtual int getMaxNumberOfTest()
@@ -194,9 +194,9 @@ namespace garvino.dm.deviceapi.xml
 			return maxNumberOfTest;
 		}
 
-		public virtual void setMaxNumberOfQuestions(int i)
+		public virtual void setMaxNumberOfQuestions(int maxNumberOfQuestions)
 		{
-			maxNumberOfQuestions = i;
+			this.maxNumberOfQuestions = maxNumberOfQuestions;
 		}
 
 		public virtual int getMaxNumberOfQuestions()
@@ -204,9 +204,9 @@ namespace garvino.dm.deviceapi.xml
 			return maxNumberOfQuestions;
 		}
 
-		public virtual void setMaxNumberOfCorrectAnswers(int i)
+		public virtual void setMaxNumberOfCorrectAnswers(int maxNumberOfCorrectAnswers)
 		{
-			maxNumberOfCorrectAnswers = i;
+			this.maxNumberOfCorrectAnswers = maxNumberOfCorrectAnswers;
 		}
 
 		public virtual int getMaxNumberOfCorrectAnswers()
@@ -214,9 +214,9 @@ namespace garvino.dm.deviceapi.xml
 			return maxNumberOfCorrectAnswers;
 		}
 
-		public virtual void setShortAnswerSupported(bool b)
+		public virtual void setShortAnswerSupported(bool shortAnswerSupported)
 		{
-			isShortAnswerSupported_Renamed = b;
+			isShortAnswerSupported_Renamed = shortAnswerSupported;
 		}
 
 		public virtual bool isShortAnswerSupported()
@@ -224,9 +224,9 @@ namespace garvino.dm.deviceapi.xml
 			return isShortAnswerSupported_Renamed;
 		}
 
-		public virtual void setMaxNumberOfShortAnswerCharacters(int i)
+		public virtual void setMaxNumberOfShortAnswerCharacters(int maxNumberOfShortAnswerCharacters)
 		{
-			maxNumberOfShortAnswerCharacters = i;
+			this.maxNumberOfShortAnswerCharacters = maxNumberOfShortAnswerCharacters;
 		}
 
 		public virtual int getMaxNumberOfShortAnswerCharacters()
@@ -234,9 +234,9 @@ namespace garvino.dm.deviceapi.xml
 			return maxNumberOfShortAnswerCharacters;
 		}
 
-		public virtual void setGlobalMessagingSupported(bool b)
+		public virtual void setGlobalMessagingSupported(bool globalMessagingSupported)
 		{
-			isGlobalMessagingSupported_Renamed = b;
+			isGlobalMessagingSupported_Renamed = globalMessagingSupported;
 		}
 
 		public virtual bool isGlobalMessagingSupported()
@@ -244,9 +244,9 @@ namespace garvino.dm.deviceapi.xml
 			return isGlobalMessagingSupported_Renamed;
 		}
 
-		public virtual void setHomeworkSupported(bool b)
+		public virtual void setHomeworkSupported(bool homeworkSupported)
 		{
-			isHomeworkSupported_Renamed = b;
+			isHomeworkSupported_Renamed = homeworkSupported;
 		}
 
 		public virtual bool isHomeworkSupported()
@@ -254,9 +254,9 @@ namespace garvino.dm.deviceapi.xml
 			return isHomeworkSupported_Renamed;
 		}
 
-		public virtual void setIndividualMessagingSupported(bool b)
+		public virtual void setIndividualMessagingSupported(bool individualMessagingSupported)
 		{
-			isIndividualMessagingSupported_Renamed = b;
+			isIndividualMessagingSupported_Renamed = individualMessagingSupported;
 		}
 
 		public virtual bool isIndividualMessagingSupported()

@@ -35,9 +35,9 @@ namespace garvino.dm.deviceapi.xml
 			return clickerId;
 		}
 		
-		public virtual void setClickerId(string str)
+		public virtual void setClickerId(string clickerId)
 		{
-			clickerId = str;
+			this.clickerId = clickerId;
 		}
 		
 		public virtual int getId()
@@ -45,9 +45,9 @@ namespace garvino.dm.deviceapi.xml
 			return id;
 		}
 		
-		public virtual void setId(int i)
+		public virtual void setId(int id)
 		{
-			id = i;
+			this.id = id;
 		}
 		
 		public virtual bool isCorrect()
@@ -55,9 +55,9 @@ namespace garvino.dm.deviceapi.xml
 			return jc;
 		}
 		
-		public virtual void setCorrect(bool b)
+		public virtual void setCorrect(bool correct)
 		{
-			jc = b;
+			jc = correct;
 		}
 		
 		public virtual string getVote()
@@ -65,9 +65,9 @@ namespace garvino.dm.deviceapi.xml
 			return vote;
 		}
 		
-		public virtual void setVote(string str)
+		public virtual void setVote(string vote)
 		{
-			vote = str;
+			this.vote = vote;
 		}
 	
 	}

@@ -60,9 +60,9 @@ namespace garvino.dm.deviceapi.xml
 			showAnswerDistributions = c.showAnswerDistributions();
 		}
 
-		public virtual void setTests(java.util.List l)
+		public virtual void setTests(java.util.List tests)
 		{
-			tests = l;
+			this.tests = tests;
 		}
 	}
 }

@@ -38,9 +38,9 @@ namespace garvino.dm.deviceapi.xml.messages
 			return page;
 		}
 		
-		public virtual void  setPage(int i)
+		public virtual void  setPage(int page)
 		{
-			page = i;
+			this.page = page;
 		}
 		
 		public virtual System.String getTitle()
@@ -48,9 +48,9 @@ namespace garvino.dm.deviceapi.xml.messages
 			return title;
 		}
 		
-		public virtual void  setTitle(System.String str)
+		public virtual void  setTitle(System.String title)
 		{
-			title = str;
+			this.title = title;
 		}
 	}
 }

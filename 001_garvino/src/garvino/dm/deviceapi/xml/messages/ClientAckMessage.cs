@@ -25,9 +25,9 @@ namespace garvino.dm.deviceapi.xml.messages
 		{
 			return messageId;
 		}
-		public virtual void setMessageId(long l)
+		public virtual void setMessageId(long messageId)
 		{
-			messageId = l;
+			this.messageId = messageId;
 		}
 	}
 }

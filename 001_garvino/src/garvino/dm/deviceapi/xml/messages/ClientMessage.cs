@@ -19,9 +19,9 @@ namespace garvino.dm.deviceapi.xml.messages
 			return serviceID;
 		}
 
-		public virtual void setServiceID(int i)
+		public virtual void setServiceID(int serviceID)
 		{
-			serviceID = i;
+			this.serviceID = serviceID;
 		}
 
 		public virtual string getXML()

@@ -14,7 +14,7 @@ namespace garvino.dm.deviceapi.xml.messages
 		/// </summary>
 		int getServiceID();
 
-		void setServiceID(int i);
+		void setServiceID(int serviceID);
 
 
 		string getXML();

@@ -27,14 +27,14 @@ namespace garvino.dm.deviceapi.xml.messages
 			return country;
 		}
 		
-		public virtual void  setLanguage(System.String str)
+		public virtual void  setLanguage(System.String language)
 		{
-			language = str;
+			this.language = language;
 		}
 		
-		public virtual void  setCountry(System.String str)
+		public virtual void  setCountry(System.String country)
 		{
-			country = str;
+			this.country = country;
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -43,10 +43,10 @@ namespace garvino.dm.deviceapi.xml.messages
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public MobiLanguageChangeMessage(System.String str1, System.String str2)
+		public MobiLanguageChangeMessage(System.String language, System.String country)
 		{
-			setLanguage(str1);
-			setCountry(str2);
+			setLanguage(language);
+			setCountry(country);
 		}
 	}
 }

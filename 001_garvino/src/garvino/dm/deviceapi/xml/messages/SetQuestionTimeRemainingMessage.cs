@@ -15,9 +15,9 @@ namespace garvino.dm.deviceapi.xml.messages
 		{
 		}
 
-		public virtual void setTimeRemaining(double d)
+		public virtual void setTimeRemaining(double timeRemaining)
 		{
-			timeRemaining = d;
+			this.timeRemaining = timeRemaining;
 		}
 	}
 }

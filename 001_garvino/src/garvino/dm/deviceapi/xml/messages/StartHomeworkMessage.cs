@@ -15,9 +15,9 @@ namespace garvino.dm.deviceapi.xml.messages
 		{
 		}
 
-		public virtual void setNumQuestions(int i)
+		public virtual void setNumQuestions(int numQuestions)
 		{
-			numQuestions = i;
+			this.numQuestions = numQuestions;
 		}
 	}
 }

@@ -151,7 +151,7 @@ namespace org.apache.commons.lang.mutable
         public override int hashCode() 
         {
             // The hash is the value itself, so two MutableShorts that are equal always hash alike.
-            return (int) value;
+            return value;
         }
 
         // -----------------------------------------------------------------------
