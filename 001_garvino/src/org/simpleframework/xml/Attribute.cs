@@ -23,17 +23,17 @@ namespace org.simpleframework.xml
 	public interface Attribute : global::java.lang.annotation.Annotation
 	{
 		// Replacement text used when the value is null.
-		[AnnotationDefaultAttribute((object) "")]
+		[AnnotationDefaultAttribute("")]
 
 		string empty();
 
 		// When left empty, the name is taken from the field.
-		[AnnotationDefaultAttribute((object) "")]
+		[AnnotationDefaultAttribute("")]
 
 		string name();
 
 		// When true, reading fails if the attribute is missing.
-		[AnnotationDefaultAttribute((object) true)]
+		[AnnotationDefaultAttribute(true)]
 
 		bool @required();
 	}

@@ -22,17 +22,17 @@ namespace org.simpleframework.xml
 	public interface Element : global::java.lang.annotation.Annotation
 	{
 		// When left empty, the element name is taken from the field.
-		[AnnotationDefaultAttribute((object) "")]
+		[AnnotationDefaultAttribute("")]
 
 		string name();
 
 		// When true, the value is written as a CDATA section.
-		[AnnotationDefaultAttribute((object) false)]
+		[AnnotationDefaultAttribute(false)]
 
 		bool data();
 
 		// When true, reading fails if the element is missing.
-		[AnnotationDefaultAttribute((object) true)]
+		[AnnotationDefaultAttribute(true)]
 
 		bool @required();
 	}

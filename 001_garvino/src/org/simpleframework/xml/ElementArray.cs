@@ -21,26 +21,26 @@ namespace org.simpleframework.xml
 	})]
 	public interface ElementArray : global::java.lang.annotation.Annotation
 	{
-		[AnnotationDefaultAttribute((object) "")]
+		[AnnotationDefaultAttribute("")]
 
 		string name();
 
 		// Names each entry element of the array.
-		[AnnotationDefaultAttribute((object) "")]
+		[AnnotationDefaultAttribute("")]
 
 		string entry();
 
-		[AnnotationDefaultAttribute((object) false)]
+		[AnnotationDefaultAttribute(false)]
 
 		bool data();
 
 		// When true, reading fails if the array element is missing.
-		[AnnotationDefaultAttribute((object) true)]
+		[AnnotationDefaultAttribute(true)]
 
 		bool @required();
 
 		// Controls whether an empty array still produces an element.
-		[AnnotationDefaultAttribute((object) true)]
+		[AnnotationDefaultAttribute(true)]
 
 		bool empty();
 	}

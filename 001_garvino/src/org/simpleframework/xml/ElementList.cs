@@ -21,38 +21,38 @@ namespace org.simpleframework.xml
 	})]
 	public interface ElementList : global::java.lang.annotation.Annotation
 	{
-		[AnnotationDefaultAttribute((object) "")]
+		[AnnotationDefaultAttribute("")]
 
 		string name();
 
-		[AnnotationDefaultAttribute((object) "")]
+		[AnnotationDefaultAttribute("")]
 
 		string entry();
 
 		// When left at this default, no entry type is given here.
-		[AnnotationDefaultAttribute((object) new object[] {
+		[AnnotationDefaultAttribute(new object[] {
 			(byte) 99, "V"}
 		)]
 
 		global::java.lang.Class type();
 
-		[AnnotationDefaultAttribute((object) false)]
+		[AnnotationDefaultAttribute(false)]
 
 		bool data();
 
 		// When true, reading fails if the list is missing.
-		[AnnotationDefaultAttribute((object) true)]
+		[AnnotationDefaultAttribute(true)]
 
 		bool @required();
 
 		// When true, entries are written directly under the parent element, with no wrapping
 		// element.
-		[AnnotationDefaultAttribute((object) false)]
+		[AnnotationDefaultAttribute(false)]
 
 		bool inline();
 
 		// Controls whether an empty collection still produces an element.
-		[AnnotationDefaultAttribute((object) true)]
+		[AnnotationDefaultAttribute(true)]
 
 		bool empty();
 	}

@@ -22,56 +22,56 @@ namespace org.simpleframework.xml
 	public interface ElementMap : global::java.lang.annotation.Annotation
 	{
 		// When true, each key is written as an attribute of its entry element.
-		[AnnotationDefaultAttribute((object) false)]
+		[AnnotationDefaultAttribute(false)]
 
 		bool attribute();
 
 		// Entry, key, and value names default to empty, which leaves the naming to the serializer.
-		[AnnotationDefaultAttribute((object) "")]
+		[AnnotationDefaultAttribute("")]
 
 		string entry();
 
-		[AnnotationDefaultAttribute((object) "")]
+		[AnnotationDefaultAttribute("")]
 
 		string value();
 
-		[AnnotationDefaultAttribute((object) "")]
+		[AnnotationDefaultAttribute("")]
 
 		string key();
 
 		// When left at these defaults, no key or value type is given here.
-		[AnnotationDefaultAttribute((object) new object[] {
+		[AnnotationDefaultAttribute(new object[] {
 			(byte) 99, "V"}
 		)]
 
 		global::java.lang.Class keyType();
 
-		[AnnotationDefaultAttribute((object) new object[] {
+		[AnnotationDefaultAttribute(new object[] {
 			(byte) 99, "V"}
 		)]
 
 		global::java.lang.Class valueType();
 
-		[AnnotationDefaultAttribute((object) "")]
+		[AnnotationDefaultAttribute("")]
 
 		string name();
 
 		// When true, entries are written directly under the parent element.
-		[AnnotationDefaultAttribute((object) false)]
+		[AnnotationDefaultAttribute(false)]
 
 		bool inline();
 
 		// Controls whether an empty map still produces an element.
-		[AnnotationDefaultAttribute((object) true)]
+		[AnnotationDefaultAttribute(true)]
 
 		bool empty();
 
-		[AnnotationDefaultAttribute((object) false)]
+		[AnnotationDefaultAttribute(false)]
 
 		bool data();
 
 		// When true, reading fails if the map is missing.
-		[AnnotationDefaultAttribute((object) true)]
+		[AnnotationDefaultAttribute(true)]
 
 		bool @required();
 	}

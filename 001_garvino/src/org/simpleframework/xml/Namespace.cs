@@ -22,12 +22,12 @@ namespace org.simpleframework.xml
 	public interface Namespace : global::java.lang.annotation.Annotation
 	{
 		// The reference is the namespace name.
-		[AnnotationDefaultAttribute((object) "")]
+		[AnnotationDefaultAttribute("")]
 
 		string reference();
 
 		// The prefix binds the namespace to names. When empty, no prefix is set.
-		[AnnotationDefaultAttribute((object) "")]
+		[AnnotationDefaultAttribute("")]
 
 		string prefix();
 	}

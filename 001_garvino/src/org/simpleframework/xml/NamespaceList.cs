@@ -22,7 +22,7 @@ namespace org.simpleframework.xml
 	public interface NamespaceList : global::java.lang.annotation.Annotation
 	{
 		// Defaults to an empty array, so no namespaces are declared.
-		[AnnotationDefaultAttribute((object) new object[] {
+		[AnnotationDefaultAttribute(new object[] {
 			(byte) 91}
 		)]
 

@@ -22,13 +22,13 @@ namespace org.simpleframework.xml
 	public interface Order : global::java.lang.annotation.Annotation
 	{
 		// Names are listed in write order. The default empty arrays impose no order.
-		[AnnotationDefaultAttribute((object) new object[] {
+		[AnnotationDefaultAttribute(new object[] {
 			(byte) 91}
 		)]
 
 		string[] elements();
 
-		[AnnotationDefaultAttribute((object) new object[] {
+		[AnnotationDefaultAttribute(new object[] {
 			(byte) 91}
 		)]
 

@@ -23,12 +23,12 @@ namespace org.simpleframework.xml
 	{
 		// When strict is true, every element and attribute in the XML must map to a field,
 		// otherwise reading fails.
-		[AnnotationDefaultAttribute((object) true)]
+		[AnnotationDefaultAttribute(true)]
 
 		bool strict();
 
 		// When left empty, the root name is taken from the class.
-		[AnnotationDefaultAttribute((object) "")]
+		[AnnotationDefaultAttribute("")]
 
 		string name();
 	}

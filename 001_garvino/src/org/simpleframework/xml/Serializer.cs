@@ -17,19 +17,19 @@ namespace org.simpleframework.xml
 			"java.lang.Exception"
 		})]
 
-		global::System.Object read(global::java.lang.Class c, string str);
+		global::System.Object read(global::java.lang.Class type, string source);
 
 		[Throws(new[] {
 			"java.lang.Exception"
 		})]
 
-		global::System.Object read(global::java.lang.Class c, global::java.io.File f);
+		global::System.Object read(global::java.lang.Class type, global::java.io.File file);
 
 		[Throws(new[] {
 			"java.lang.Exception"
 		})]
 
-		global::System.Object read(global::java.lang.Class c, global::java.io.InputStream @is);
+		global::System.Object read(global::java.lang.Class type, global::java.io.InputStream stream);
 
 		/// <summary>
 		/// The extra string names the character encoding of the stream.
@@ -38,12 +38,12 @@ namespace org.simpleframework.xml
 			"java.lang.Exception"
 		})]
 
-		global::System.Object read(global::java.lang.Class c, global::java.io.InputStream @is, string str);
+		global::System.Object read(global::java.lang.Class type, global::java.io.InputStream stream, string charset);
 
 		[Throws(new[] {
 			"java.lang.Exception"
 		})]
-		global::System.Object read(global::java.lang.Class c, java.io.Reader r);
+		global::System.Object read(global::java.lang.Class type, java.io.Reader reader);
 
 		/// <summary>
 		/// The reads that take an object fill in that instance and do not create a new one.
@@ -51,27 +51,27 @@ namespace org.simpleframework.xml
 		[Throws(new[] {
 			"java.lang.Exception"
 		})]
-		global::System.Object read(global::System.Object obj, string str);
+		global::System.Object read(global::System.Object value, string source);
 		[Throws(new[] {
 			"java.lang.Exception"
 		})]
 
-		global::System.Object read(global::System.Object obj, global::java.io.File f);
+		global::System.Object read(global::System.Object value, global::java.io.File file);
 
 		[Throws(new[] {
 			"java.lang.Exception"
 		})]
-		global::System.Object read(global::System.Object obj, global::java.io.InputStream @is);
+		global::System.Object read(global::System.Object value, global::java.io.InputStream stream);
 
 		[Throws(new[] {
 			"java.lang.Exception"
 		})]
 
-		global::System.Object read(global::System.Object obj, global::java.io.InputStream @is, string str);
+		global::System.Object read(global::System.Object value, global::java.io.InputStream stream, string charset);
 		[Throws(new[] {
 			"java.lang.Exception"
 		})]
-		global::System.Object read(global::System.Object obj, java.io.Reader r);
+		global::System.Object read(global::System.Object value, java.io.Reader reader);
 
 		/// <summary>
 		/// Checks that the XML matches the class without keeping an object.
@@ -80,43 +80,43 @@ namespace org.simpleframework.xml
 			"java.lang.Exception"
 		})]
 
-		bool validate(global::java.lang.Class c, string str);
+		bool validate(global::java.lang.Class type, string source);
 
 		[Throws(new[] {
 			"java.lang.Exception"
 		})]
 
-		bool validate(global::java.lang.Class c, global::java.io.File f);
+		bool validate(global::java.lang.Class type, global::java.io.File file);
 
 		[Throws(new[] {
 			"java.lang.Exception"
 		})]
 
-		bool validate(global::java.lang.Class c, global::java.io.InputStream @is);
+		bool validate(global::java.lang.Class type, global::java.io.InputStream stream);
 
 		[Throws(new[] {
 			"java.lang.Exception"
 		})]
 
-		bool validate(global::java.lang.Class c, global::java.io.InputStream @is, string str);
+		bool validate(global::java.lang.Class type, global::java.io.InputStream stream, string charset);
 
 		[Throws(new[] {
 			"java.lang.Exception"
 		})]
 
-		bool validate(global::java.lang.Class c, java.io.Reader r);
+		bool validate(global::java.lang.Class type, java.io.Reader reader);
 
 		[Throws(new[] {
 			"java.lang.Exception"
 		})]
 
-		void write(global::System.Object obj, global::java.io.File f);
+		void write(global::System.Object source, global::java.io.File file);
 
 		[Throws(new[] {
 			"java.lang.Exception"
 		})]
 
-		void write(global::System.Object obj, global::java.io.OutputStream os);
+		void write(global::System.Object source, global::java.io.OutputStream stream);
 		/// <summary>
 		/// The extra string names the character encoding to write with.
 		/// </summary>
@@ -124,12 +124,12 @@ namespace org.simpleframework.xml
 			"java.lang.Exception"
 		})]
 
-		void write(global::System.Object obj, global::java.io.OutputStream os, string str);
+		void write(global::System.Object source, global::java.io.OutputStream stream, string charset);
 
 		[Throws(new[] {
 			"java.lang.Exception"
 		})]
 
-		void write(global::System.Object obj, global::java.io.Writer w);
+		void write(global::System.Object source, global::java.io.Writer @out);
 	}
 }

@@ -17,7 +17,7 @@ namespace org.apache.commons.lang
 			// message is built.
 			if (object.ReferenceEquals(cls, null))
 			{
-				return (string)null;
+				return null;
 			}
 			else
 			{

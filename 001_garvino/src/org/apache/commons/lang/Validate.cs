@@ -17,8 +17,7 @@ public class Validate : java.lang.Object {
     public static void notNull(object @object) {
       if (@object == null)
       {
-        string text = "The validated object is null";
-        throw new java.lang.IllegalArgumentException(text);
+        throw new java.lang.IllegalArgumentException("The validated object is null");
       }
     }
 
@@ -36,8 +35,7 @@ public class Validate : java.lang.Object {
       java.util.Iterator iterator = collection.iterator();
       while (iterator.hasNext()) {
         if (!clazz.isInstance(iterator.next())) {
-          string text = new java.lang.StringBuffer("The validated collection contains an element not of type ").append(clazz.getName()).append(" at index: ").append(index).toString();
-          throw new java.lang.IllegalArgumentException(text);
+          throw new java.lang.IllegalArgumentException(new java.lang.StringBuffer("The validated collection contains an element not of type ").append(clazz.getName()).append(" at index: ").append(index).toString());
         }
         index++;
       }
@@ -60,8 +58,7 @@ public class Validate : java.lang.Object {
 
     public static void isTrue(bool expression) {
       if (!expression) {
-        string text = "The validated expression is false";
-        throw new java.lang.IllegalArgumentException(text);
+        throw new java.lang.IllegalArgumentException("The validated expression is false");
       }
     }
 
@@ -77,8 +74,7 @@ public class Validate : java.lang.Object {
     /// </summary>
     public static void isTrue(bool expression, string message, double value) {
       if (!expression) {
-        string text = new java.lang.StringBuffer(java.lang.String.valueOf((object)message)).append(value).toString();
-        throw new java.lang.IllegalArgumentException(text);
+        throw new java.lang.IllegalArgumentException(new java.lang.StringBuffer(java.lang.String.valueOf((object)message)).append(value).toString());
       }
     }
 
@@ -87,15 +83,13 @@ public class Validate : java.lang.Object {
     /// </summary>
     public static void isTrue(bool expression, string message, long value) {
       if (!expression) {
-        string text = new java.lang.StringBuffer(java.lang.String.valueOf((object)message)).append(value).toString();
-        throw new java.lang.IllegalArgumentException(text);
+        throw new java.lang.IllegalArgumentException(new java.lang.StringBuffer(java.lang.String.valueOf((object)message)).append(value).toString());
       }
     }
 
     public static void isTrue(bool expression, string message, object value) {
       if (!expression) {
-        string text = new java.lang.StringBuffer(java.lang.String.valueOf((object)message)).append(value).toString();
-        throw new java.lang.IllegalArgumentException(text);
+        throw new java.lang.IllegalArgumentException(new java.lang.StringBuffer(java.lang.String.valueOf((object)message)).append(value).toString());
       }
     }
 
@@ -108,8 +102,7 @@ public class Validate : java.lang.Object {
       java.util.Iterator iterator = collection.iterator();
       while (iterator.hasNext()) {
         if (iterator.next() == null) {
-          string text = new java.lang.StringBuffer("The validated collection contains null element at index: ").append(index).toString();
-          throw new java.lang.IllegalArgumentException(text);
+          throw new java.lang.IllegalArgumentException(new java.lang.StringBuffer("The validated collection contains null element at index: ").append(index).toString());
         }
         index++;
       }
@@ -133,8 +126,7 @@ public class Validate : java.lang.Object {
       notNull(array);
       for (int index = 0; index < array.Length; index++) {
         if (array[index] == null) {
-          string text = new java.lang.StringBuffer("The validated array contains null element at index: ").append(index).toString();
-          throw new java.lang.IllegalArgumentException(text);
+          throw new java.lang.IllegalArgumentException(new java.lang.StringBuffer("The validated array contains null element at index: ").append(index).toString());
         }
       }
     }
@@ -157,8 +149,7 @@ public class Validate : java.lang.Object {
     /// </summary>
     public static void notEmpty(string @string) {
       if (@string == null || java.lang.String.instancehelper_length(@string) == 0) {
-        string text = "The validated string is empty";
-        throw new java.lang.IllegalArgumentException(text);
+        throw new java.lang.IllegalArgumentException("The validated string is empty");
       }
     }
 
@@ -170,8 +161,7 @@ public class Validate : java.lang.Object {
 
     public static void notEmpty(java.util.Collection collection) {
       if (collection == null || collection.size() == 0) {
-        string text = "The validated collection is empty";
-        throw new java.lang.IllegalArgumentException(text);
+        throw new java.lang.IllegalArgumentException("The validated collection is empty");
       }
     }
 
@@ -186,8 +176,7 @@ public class Validate : java.lang.Object {
     /// </summary>
     public static void notEmpty(java.util.Map map) {
       if (map == null || map.size() == 0) {
-        string text = "The validated map is empty";
-        throw new java.lang.IllegalArgumentException(text);
+        throw new java.lang.IllegalArgumentException("The validated map is empty");
       }
     }
 
@@ -199,8 +188,7 @@ public class Validate : java.lang.Object {
 
     public static void notEmpty(object[] array) {
       if (array == null || array.Length == 0) {
-        string text = "The validated array is empty";
-        throw new java.lang.IllegalArgumentException(text);
+        throw new java.lang.IllegalArgumentException("The validated array is empty");
       }
     }
 

@@ -26,8 +26,7 @@ public FieldScanner(java.lang.Class type)
 
         // Classes are visited in the order the hierarchy list holds them, and contacts are added
         // in that same order.
-        java.util.AbstractSequentialList list = hierarchy;
-        java.util.Iterator iterator = list.iterator();
+        java.util.Iterator iterator = hierarchy.iterator();
        
         
         while (true) {
@@ -85,32 +84,30 @@ public FieldScanner(java.lang.Class type)
 	[LineNumberTable(new byte[] {72, 107, 136, 107, 136, 107, 136, 107, 136, 107, 136, 107, 136, 107, 136})]
         public void scan(java.lang.reflect.Field field, java.lang.annotation.Annotation annotation)
 	{
-		object obj=annotation; 
-
-        if (obj is org.simpleframework.xml.Attribute) {
+        if (annotation is org.simpleframework.xml.Attribute) {
 			this.process(field, annotation);
 		}
-		if (obj is org.simpleframework.xml.ElementList)
+		if (annotation is org.simpleframework.xml.ElementList)
 		{
 			this.process(field, annotation);
 		}
-		if (obj is org.simpleframework.xml.ElementArray)
+		if (annotation is org.simpleframework.xml.ElementArray)
 		{
 			this.process(field, annotation);
 		}
-		if (obj is org.simpleframework.xml.ElementMap)
+		if (annotation is org.simpleframework.xml.ElementMap)
 		{
 			this.process(field, annotation);
 		}
-		if (obj is org.simpleframework.xml.Element)
+		if (annotation is org.simpleframework.xml.Element)
 		{
 			this.process(field, annotation);
 		}
-		if (obj is org.simpleframework.xml.Version)
+		if (annotation is org.simpleframework.xml.Version)
 		{
 			this.process(field, annotation);
 		}
-		if (obj is org.simpleframework.xml.Text)
+		if (annotation is org.simpleframework.xml.Text)
 		{
 			this.process(field, annotation);
 		}

@@ -84,9 +84,7 @@ private static org.simpleframework.xml.core.LabelFactory.Entry getEntry(java.lan
 		{
        	    return new org.simpleframework.xml.core.LabelFactory.Entry(Util.getClassFromTypeHandle(typeof( TextLabel).TypeHandle), Util.getClassFromTypeHandle(typeof(Text).TypeHandle)); 
 		}
-		string  format = "Annotation %s not supported";
-		object[] values = new object[]{annotation};
-		throw new PersistenceException(format, values);
+		throw new PersistenceException("Annotation %s not supported", new object[]{annotation});
 	}
 
 	[LineNumberTable(new byte[] {159, 189, 230, 160, 106})]

@@ -25,13 +25,13 @@ using global::java.lang;
         [LineNumberTable(new byte[] { 14, 146, 102, 103, 141 })]
         [Throws(new string[] { "java.lang.Exception" })]
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public Scanner getInstance(java.lang.Class a)
+        public Scanner getInstance(java.lang.Class type)
         {
-            Scanner foundScanner = (Scanner)cache.fetch(a);
+            Scanner foundScanner = (Scanner)cache.fetch(type);
             if (foundScanner == null)
             {
-                Scanner newScanner = new Scanner(a);
-                cache.cache(a, newScanner);
+                Scanner newScanner = new Scanner(type);
+                cache.cache(type, newScanner);
                 return newScanner;
             }
             return foundScanner;

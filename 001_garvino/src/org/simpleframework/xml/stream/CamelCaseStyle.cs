@@ -21,11 +21,7 @@ namespace org.simpleframework.xml.stream
 
 		public CamelCaseStyle(bool element, bool attribute)
 		{
-			// Each flag becomes 0 or -1 and is then turned back into a bool. For example, true
-			// gives -1, which is nonzero, so the builder receives true again.
-			int element_ = -(element ? 1 : 0);
-			int attribute_ = -(attribute ? 1 : 0);
-			this.@style = new org.simpleframework.xml.stream.CamelCaseBuilder(element_ != 0, attribute_ != 0);
+			this.@style = new org.simpleframework.xml.stream.CamelCaseBuilder(element, attribute);
 			// All lookups go through this builder, which wraps the camel case style.
 			this.@builder = new org.simpleframework.xml.stream.Builder(this.@style);
 		}

@@ -111,8 +111,7 @@ namespace org.simpleframework.xml.stream
 		[LineNumberTable(new byte[] { 159, 78, 99, 102, 144, 139 })]
 		public void  setData(bool state)
 		{
-			int data = state ? 1 : 0;
-			if (data != 0)
+			if (state)
 			{
 				mode = Mode.DATA;
 			}

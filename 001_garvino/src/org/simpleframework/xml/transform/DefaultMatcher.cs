@@ -18,43 +18,43 @@ using global::java.lang;
 
         [LineNumberTable(new byte[] { 16, 104, 107, 107, 108, 103 })]
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public DefaultMatcher(org.simpleframework.xml.transform.Matcher a)
+        public DefaultMatcher(org.simpleframework.xml.transform.Matcher matcher)
         {
             primitive = new PrimitiveMatcher();
             stock = new PackageMatcher();
             array = new ArrayMatcher(this);
-            matcher = a;
+            this.matcher = matcher;
         }
 
         [LineNumberTable(new byte[] { 55, 107, 141, 107, 141 })]
         [Throws(new string[] { "java.lang.Exception" })]
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private Transform matchType(java.lang.Class a)
+        private Transform matchType(java.lang.Class type)
         {
-            if (a.isArray())
+            if (type.isArray())
             {
-                return array.match(a);
+                return array.match(type);
             }
-            if (a.isPrimitive())
+            if (type.isPrimitive())
             {
-                return primitive.match(a);
+                return primitive.match(type);
             }
-            return stock.match(a);
+            return stock.match(type);
         }
 
         [LineNumberTable(new byte[] { 35, 141, 102, 130 })]
         [Throws(new string[] { "java.lang.Exception" })]
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public Transform match(java.lang.Class a)
+        public Transform match(java.lang.Class type)
         {
-            Transform transform = matcher.match(a);
+            Transform transform = matcher.match(type);
             if (transform != null)
             {
                 return transform;
             }
-            return matchType(a);
+            return matchType(type);
         }
-        Transform Matcher.match(object a) { return match((java.lang.Class)a); }
+        Transform Matcher.match(object type) { return match((java.lang.Class)type); }
 
 
         private Matcher primitive;

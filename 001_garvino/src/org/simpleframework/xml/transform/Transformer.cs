@@ -31,9 +31,7 @@ using global::java.lang;
             Transform transform = lookup(type);
             if (transform == null)
             {
-                string message = "Transform of %s not supported";
-                object[] objectArray = new object[] { type };
-                throw new TransformException(message, objectArray);
+                throw new TransformException("Transform of %s not supported", new object[] { type });
             }
             return transform.read(value);
         }
@@ -46,9 +44,7 @@ using global::java.lang;
             Transform transform = lookup(type);
             if (transform == null)
             {
-                string message = "Transform of %s not supported";
-                object[] objectArray = new object[] { type };
-                throw new TransformException(message, objectArray);
+                throw new TransformException("Transform of %s not supported", new object[] { type });
             }
             return transform.write(value);
         }
@@ -64,33 +60,33 @@ using global::java.lang;
         [LineNumberTable(new byte[] { 105, 146, 102, 130, 113, 130 })]
         [Throws(new string[] { "java.lang.Exception" })]
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private Transform lookup(java.lang.Class a)
+        private Transform lookup(java.lang.Class type)
         {
-            Transform transform = (Transform)cache.fetch(a);
+            Transform transform = (Transform)cache.fetch(type);
             if (transform != null)
             {
                 return transform;
             }
-            if (error.contains(a))
+            if (error.contains(type))
             {
                 return null;
             }
-            return match(a);
+            return match(type);
         }
 
         [LineNumberTable(new byte[] { 127, 141, 102, 146, 141 })]
         [Throws(new string[] { "java.lang.Exception" })]
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private Transform match(java.lang.Class a)
+        private Transform match(java.lang.Class type)
         {
-            Transform transform = matcher.match(a);
+            Transform transform = matcher.match(type);
             if (transform != null)
             {
-                cache.cache(a, transform);
+                cache.cache(type, transform);
             }
             else
             {
-                error.cache(a, this);
+                error.cache(type, this);
             }
             return transform;
         }

@@ -17,13 +17,13 @@ namespace org.apache.commons.lang.exception
 		/// <summary>
 		/// An index selects an exception in the chain, where 0 is this exception.
 		/// </summary>
-		string getMessage(int i);
+		string getMessage(int index);
 
 
 		string[] getMessages();
 
 
-		global::System.Exception getThrowable(int i);
+		global::System.Exception getThrowable(int index);
 
 
 		int getThrowableCount();
@@ -35,13 +35,13 @@ namespace org.apache.commons.lang.exception
 		/// <summary>
 		/// Returns -1 when no exception of that class is in the chain.
 		/// </summary>
-		int indexOfThrowable(java.lang.Class c);
+		int indexOfThrowable(java.lang.Class type);
 
 
 		/// <summary>
 		/// The search starts at the given index.
 		/// </summary>
-		int indexOfThrowable(java.lang.Class c, int i);
+		int indexOfThrowable(java.lang.Class type, int fromIndex);
 
 
 		void printPartialStackTrace(java.io.PrintWriter pw);

@@ -130,38 +130,38 @@ namespace org.apache.commons.lang.exception
 			return this.@delegate.getMessage(index);
 		}
 
-		[LineNumberTable((ushort)176), MethodImpl(MethodImplOptions.NoInlining)]
+		[LineNumberTable(176), MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual string[] getMessages()
 		{
 			return this.@delegate.getMessages();
 		}
 
-		[LineNumberTable((ushort)180), MethodImpl(MethodImplOptions.NoInlining)]
+		[LineNumberTable(180), MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual global::System.Exception getThrowable(int index)
 		{
 			return this.@delegate.getThrowable(index);
 		}
 
-		[LineNumberTable((ushort)184), MethodImpl(MethodImplOptions.NoInlining)]
+		[LineNumberTable(184), MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual int getThrowableCount()
 		{
 			return this.@delegate.getThrowableCount();
 		}
 
-		[LineNumberTable((ushort)188), MethodImpl(MethodImplOptions.NoInlining)]
+		[LineNumberTable(188), MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual global::System.Exception[] getThrowables()
 		{
 			return this.@delegate.getThrowables();
 		}
 
-		[LineNumberTable((ushort)192), MethodImpl(MethodImplOptions.NoInlining)]
+		[LineNumberTable(192), MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual int indexOfThrowable(Class type)
 		{
 			// Searches from index 0.
 			return this.@delegate.indexOfThrowable(type, 0);
 		}
 
-		[LineNumberTable((ushort)196), MethodImpl(MethodImplOptions.NoInlining)]
+		[LineNumberTable(196), MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual int indexOfThrowable(Class type, int fromIndex)
 		{
 			return this.@delegate.indexOfThrowable(type, fromIndex);

@@ -13,6 +13,6 @@ namespace org.apache.commons.lang.mutable
 		/// <summary>
 		/// Replaces the wrapped value.
 		/// </summary>
-		void setValue(object obj);
+		void setValue(object value);
 	}
 }
