@@ -18,28 +18,27 @@ namespace garvino.dm.deviceapi
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void init()
 		{
-			this.mobiReportGenerator = (IMobiReportGenerator)new MobiReportGenerator();
-			this.reportNavigationListenerList = (List)new ArrayList();
+			this.mobiReportGenerator = new MobiReportGenerator();
+			this.reportNavigationListenerList = new ArrayList();
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		protected internal static string localizeMobiTouchMessage(string str)
+		protected internal static string localizeMobiTouchMessage(string key)
 		{
-			return MobiTouchResourceBundle.getString(str);
+			return MobiTouchResourceBundle.getString(key);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal void changeReportTitle(string str)
+		internal void changeReportTitle(string key)
 		{
-			string text = MobiManager.localizeMobiTouchMessage(str);
-			DeviceManagerClient instance = DeviceManagerClient.getInstance();
-			instance.sendMessageToServer(new ChangeTitleMessage(10, text));
+			string title = MobiManager.localizeMobiTouchMessage(key);
+			DeviceManagerClient.getInstance().sendMessageToServer(new ChangeTitleMessage(10, title));
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void generateAndSendCurrentPage()
 		{
-			((AbstractQueue)this.dataQueue).addAll((Collection)this.currentReport.getCurrentScreen());
+			this.dataQueue.addAll(this.currentReport.getCurrentScreen());
 			while (true)
 			{
 				if (this.dataQueue.isEmpty())
@@ -49,10 +48,10 @@ namespace garvino.dm.deviceapi
 				// resetData on another thread can clear the queue between the isEmpty check and
 				// poll, so poll may return null; that entry is skipped and the loop ends on the
 				// next check.
-				byte[] array = (byte[])this.dataQueue.poll();
-				if (array != null)
+				byte[] chunk = (byte[])this.dataQueue.poll();
+				if (chunk != null)
 				{
-					DeviceDataMessage deviceDataMessage = new DeviceDataMessage(array);
+					DeviceDataMessage deviceDataMessage = new DeviceDataMessage(chunk);
 					// With delayed write on, every chunk waits getWriteDelayMS before it is sent,
 					// so a page of 10 chunks at a 50 ms delay takes at least 500 ms, all while the
 					// caller holds the lock.
@@ -60,7 +59,7 @@ namespace garvino.dm.deviceapi
 					{
 						try
 						{
-							Thread.sleep((long)this.currentReport.getWriteDelayMS());
+							Thread.sleep(this.currentReport.getWriteDelayMS());
 						}
 						catch (InterruptedException)
 						{
@@ -91,19 +90,19 @@ namespace garvino.dm.deviceapi
 						// and offset; a width of exactly 320 or less gets the inverted teacher
 						// scheme. These are static fields on MobiReport, so the last device
 						// configured sets them for every report.
-						if (graphicsCapabilities.getDeviceClientArea().getWidth() > 320)
+						if (graphicsCapabilities.getDeviceClientArea().getWidth() > MOBI_TEACHER_SCREEN_WIDTH)
 						{
 							MobiManager.logger.info("Updating the foreground background color for a mobi touch reports!");
 							MobiReport.FG_COLOR = 0;
 							MobiReport.BG_COLOR = unchecked((byte)(-1));
-							MobiReport.OFFSET = (byte)MobiReport.TOUCH_OFFSET;
+							MobiReport.OFFSET = MobiReport.TOUCH_OFFSET;
 						}
 						else
 						{
 							MobiManager.logger.info("Updating the foreground background color for a mobi teacher reports!");
 							MobiReport.FG_COLOR = unchecked((byte)(-1));
 							MobiReport.BG_COLOR = 0;
-							MobiReport.OFFSET = (byte)MobiReport.KWIK_OFFSET;
+							MobiReport.OFFSET = MobiReport.KWIK_OFFSET;
 						}
 					}
 				}
@@ -117,7 +116,7 @@ namespace garvino.dm.deviceapi
 			// the page navigation itself takes effect.
 			if (this.eventHijackingEnabled)
 			{
-				this.eventQueue.add((object)reportEvent);
+				this.eventQueue.add(reportEvent);
 			}
 		}
 
@@ -142,8 +141,8 @@ namespace garvino.dm.deviceapi
 			this.resetData(resetDataEvent);
 			// Listeners run while the list's monitor is held, so a listener that adds or removes
 			// listeners on another thread will block until this loop ends.
-			List obj = this.reportNavigationListenerList;
-			System.Threading.Monitor.Enter(obj);
+			List syncRoot = this.reportNavigationListenerList;
+			System.Threading.Monitor.Enter(syncRoot);
 			try
 			{
 				Iterator iterator = this.reportNavigationListenerList.iterator();
@@ -153,13 +152,13 @@ namespace garvino.dm.deviceapi
 					{
 						break;
 					}
-					IReportNavigationListener @object = (IReportNavigationListener)iterator.next();
-					@object.resetData(resetDataEvent);
+					IReportNavigationListener listener = (IReportNavigationListener)iterator.next();
+					listener.resetData(resetDataEvent);
 				}
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit(obj);
+				System.Threading.Monitor.Exit(syncRoot);
 			}
 		}
 
@@ -267,38 +266,38 @@ namespace garvino.dm.deviceapi
 		{
 			// A listener that is already registered is not added again, and the call returns
 			// false.
-			int num = 0;
-			List obj = this.reportNavigationListenerList;
-			System.Threading.Monitor.Enter(obj);
+			int added = 0;
+			List syncRoot = this.reportNavigationListenerList;
+			System.Threading.Monitor.Enter(syncRoot);
 			try
 			{
-				if (!this.reportNavigationListenerList.contains((object)listener))
+				if (!this.reportNavigationListenerList.contains(listener))
 				{
-					num = (this.reportNavigationListenerList.add((object)listener) ? 1 : 0);
+					added = (this.reportNavigationListenerList.add(listener) ? 1 : 0);
 					MobiManager.logger.info(java.lang.String.format("Adding report navigation listener [size:%d]", new object[] { Integer.valueOf(this.reportNavigationListenerList.size()) }));
 				}
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit(obj);
+				System.Threading.Monitor.Exit(syncRoot);
 			}
-			return num != 0;
+			return added != 0;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool removeReportNavigationListener(IReportNavigationListener listener)
 		{
 			MobiManager.logger.info("Removing report navigation listener");
-			List obj = this.reportNavigationListenerList;
+			List syncRoot = this.reportNavigationListenerList;
 			bool result;
-			System.Threading.Monitor.Enter(obj);
+			System.Threading.Monitor.Enter(syncRoot);
 			try
 			{
-				result = this.reportNavigationListenerList.remove((object)listener);
+				result = this.reportNavigationListenerList.remove(listener);
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit(obj);
+				System.Threading.Monitor.Exit(syncRoot);
 			}
 			return result;
 		}
@@ -307,35 +306,35 @@ namespace garvino.dm.deviceapi
 		public void clearReportNavigationListeners()
 		{
 			MobiManager.logger.info("Clear report navigation listeners");
-			List obj = this.reportNavigationListenerList;
-			System.Threading.Monitor.Enter(obj);
+			List syncRoot = this.reportNavigationListenerList;
+			System.Threading.Monitor.Enter(syncRoot);
 			try
 			{
 				this.reportNavigationListenerList.clear();
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit(obj);
+				System.Threading.Monitor.Exit(syncRoot);
 			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		protected internal static byte[] localizeMobiTouchMessageAsBytes(string str)
+		protected internal static byte[] localizeMobiTouchMessageAsBytes(string key)
 		{
-			string s = MobiManager.localizeMobiTouchMessage(str);
-			byte[] array;
+			string message = MobiManager.localizeMobiTouchMessage(key);
+			byte[] bytes;
 			try
 			{
-				array = java.lang.String.instancehelper_getBytes(s, "UTF-8");
+				bytes = java.lang.String.instancehelper_getBytes(message, "UTF-8");
 			}
 			catch (UnsupportedEncodingException ex)
 			{
-				MobiManager.logger.warning(new StringBuilder().append("Could not create UTF-8 byte array. ").append((object)ex).toString());
+				MobiManager.logger.warning(new StringBuilder().append("Could not create UTF-8 byte array. ").append(ex).toString());
 				// This fallback uses the platform default charset, so the bytes may differ from
 				// UTF-8 for non-ASCII text.
-				array = java.lang.String.instancehelper_getBytes(s);
+				bytes = java.lang.String.instancehelper_getBytes(message);
 			}
-			return array;
+			return bytes;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -345,18 +344,18 @@ namespace garvino.dm.deviceapi
 			this.@lock.@lock();
 			try
 			{
-			int num = 0;
+			int shown = 0;
 			// Nothing is built until the device reports its page is ready; a non-null report that
 			// arrives early only sends a report-available notice, and only if graphics
 			// capabilities are present and available. Either way the call returns false.
 			if (reportData == null || !this.reportPageReady)
 			{
-				bool flag = this.caps != null && this.caps.getGraphicsCapabilities() != null && this.caps.getGraphicsCapabilities().isAvailable();
-				if (reportData != null && flag)
+				bool graphicsAvailable = this.caps != null && this.caps.getGraphicsCapabilities() != null && this.caps.getGraphicsCapabilities().isAvailable();
+				if (reportData != null && graphicsAvailable)
 				{
 					DeviceManagerClient.getInstance().sendMessageToServer(MobiManager.reportAvailableMessage);
 				}
-				return num != 0;
+				return shown != 0;
 			}
 			// A pending reset drops the current report so the switch below builds a fresh one and
 			// changes the title, instead of calling setData on stale report state.
@@ -443,15 +442,15 @@ namespace garvino.dm.deviceapi
 					}
 					break;
 				default:
-					MobiManager.logger.warning(new StringBuilder().append("Unknown report type: ").append((object)reportType).toString());
+					MobiManager.logger.warning(new StringBuilder().append("Unknown report type: ").append(reportType).toString());
 					break;
 				}
 				// This also runs after the default branch, so an unknown type resends the previous
 				// report's current screen and still returns true.
 				this.generateAndSendCurrentPage();
-				num = 1;
+				shown = 1;
 			}
-			return num != 0;
+			return shown != 0;
 			}
 			finally
 			{
@@ -466,9 +465,9 @@ namespace garvino.dm.deviceapi
 			this.currentReport = null;
 			// The single byte 30 is the raw device payload sent as the splash screen;
 			// currentReport is cleared so the next showReport builds a new report.
-			byte[] array = new byte[1];
-			array[0] = 30;
-			bool result = DeviceManagerClient.getInstance().sendMessageToServer(new DeviceDataMessage(array));
+			byte[] splashScreen = new byte[1];
+			splashScreen[0] = 30;
+			bool result = DeviceManagerClient.getInstance().sendMessageToServer(new DeviceDataMessage(splashScreen));
 			this.@lock.unlock();
 			return result;
 		}
@@ -486,14 +485,13 @@ namespace garvino.dm.deviceapi
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void disableEventHijacking(bool clearQueue)
 		{
-			int num = (clearQueue ? 1 : 0);
 			// The flag is cleared before the lock is taken, so queueEvent stops recording at once
 			// even while events are being drained.
 			this.eventHijackingEnabled = false;
 			try
 			{
 				this.@lock.@lock();
-				if (num != 0)
+				if (clearQueue)
 				{
 					this.eventQueue.clear();
 				}
@@ -507,20 +505,20 @@ namespace garvino.dm.deviceapi
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public bool isEventsAvailable()
 		{
-			int num = 0;
+			int available = 0;
 			try
 			{
 				this.@lock.@lock();
 				if (this.eventQueue.size() > 0)
 				{
-					num = 1;
+					available = 1;
 				}
 			}
 			finally
 			{
 				this.@lock.unlock();
 			}
-			return num != 0;
+			return available != 0;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -563,37 +561,35 @@ namespace garvino.dm.deviceapi
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void setReportPageReady(bool ready, bool resetDataFirst)
 		{
-			int num = (ready ? 1 : 0);
-			int num2 = (resetDataFirst ? 1 : 0);
 			// The flag is volatile and set without the lock; showReport reads it on each call.
-			this.reportPageReady = num != 0;
-			Console.WriteLine(new StringBuilder().append("REPORT PAGE READY ").append(num != 0).toString());
-			if (num2 != 0)
+			this.reportPageReady = ready;
+			Console.WriteLine(new StringBuilder().append("REPORT PAGE READY ").append(ready).toString());
+			if (resetDataFirst)
 			{
-				// With resetDataFirst, a reset event of type 7 goes through fireResetData, so both
+				// With resetDataFirst, a RESET_DIRTY (7) event goes through fireResetData, so both
 				// this manager and every listener reset.
-				ReportEvent reportEvent = new ReportEvent(this, 7);
+				ReportEvent reportEvent = new ReportEvent(this, ReportEvent.RESET_DIRTY);
 				this.fireResetData(reportEvent);
 			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal void fireReportLanguageChange(ReportLanguageChangeEvent applicationEvent)
+		internal void fireReportLanguageChange(ReportLanguageChangeEvent languageChangeEvent)
 		{
 			Console.WriteLine("fireReportLanguageChange");
-			MobiLanguageChangeMessage language = applicationEvent.getLanguage();
+			MobiLanguageChangeMessage languageMessage = languageChangeEvent.getLanguage();
 			// This changes the static locale and resource bundle, so every later localized title
 			// is affected, for all instances.
-			MobiManager.setLanguage(language.getLanguage(), language.getCountry());
+			MobiManager.setLanguage(languageMessage.getLanguage(), languageMessage.getCountry());
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal void fireNextPage(ReportEvent eventSource)
+		internal void fireNextPage(ReportEvent reportEvent)
 		{
 			Console.WriteLine("fireNextPage");
-			this.nextPage(eventSource);
-			List obj = this.reportNavigationListenerList;
-			System.Threading.Monitor.Enter(obj);
+			this.nextPage(reportEvent);
+			List syncRoot = this.reportNavigationListenerList;
+			System.Threading.Monitor.Enter(syncRoot);
 			try
 			{
 				Iterator iterator = this.reportNavigationListenerList.iterator();
@@ -603,23 +599,23 @@ namespace garvino.dm.deviceapi
 					{
 						break;
 					}
-					IReportNavigationListener @object = (IReportNavigationListener)iterator.next();
-					@object.nextPage(eventSource);
+					IReportNavigationListener listener = (IReportNavigationListener)iterator.next();
+					listener.nextPage(reportEvent);
 				}
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit(obj);
+				System.Threading.Monitor.Exit(syncRoot);
 			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal void fireNextReport(ReportEvent eventSource)
+		internal void fireNextReport(ReportEvent reportEvent)
 		{
 			Console.WriteLine("fireNextReport");
-			this.nextReport(eventSource);
-			List obj = this.reportNavigationListenerList;
-			System.Threading.Monitor.Enter(obj);
+			this.nextReport(reportEvent);
+			List syncRoot = this.reportNavigationListenerList;
+			System.Threading.Monitor.Enter(syncRoot);
 			try
 			{
 				Iterator iterator = this.reportNavigationListenerList.iterator();
@@ -629,23 +625,23 @@ namespace garvino.dm.deviceapi
 					{
 						break;
 					}
-					IReportNavigationListener @object = (IReportNavigationListener)iterator.next();
-					@object.nextReport(eventSource);
+					IReportNavigationListener listener = (IReportNavigationListener)iterator.next();
+					listener.nextReport(reportEvent);
 				}
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit(obj);
+				System.Threading.Monitor.Exit(syncRoot);
 			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal void firePreviousPage(ReportEvent eventSource)
+		internal void firePreviousPage(ReportEvent reportEvent)
 		{
 			Console.WriteLine("firePreviousPage");
-			this.previousPage(eventSource);
-			List obj = this.reportNavigationListenerList;
-			System.Threading.Monitor.Enter(obj);
+			this.previousPage(reportEvent);
+			List syncRoot = this.reportNavigationListenerList;
+			System.Threading.Monitor.Enter(syncRoot);
 			try
 			{
 				Iterator iterator = this.reportNavigationListenerList.iterator();
@@ -655,23 +651,23 @@ namespace garvino.dm.deviceapi
 					{
 						break;
 					}
-					IReportNavigationListener @object = (IReportNavigationListener)iterator.next();
-					@object.previousPage(eventSource);
+					IReportNavigationListener listener = (IReportNavigationListener)iterator.next();
+					listener.previousPage(reportEvent);
 				}
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit(obj);
+				System.Threading.Monitor.Exit(syncRoot);
 			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		internal void firePreviousReport(ReportEvent eventSource)
+		internal void firePreviousReport(ReportEvent reportEvent)
 		{
 			Console.WriteLine("firePreviousReport");
-			this.previousReport(eventSource);
-			List obj = this.reportNavigationListenerList;
-			System.Threading.Monitor.Enter(obj);
+			this.previousReport(reportEvent);
+			List syncRoot = this.reportNavigationListenerList;
+			System.Threading.Monitor.Enter(syncRoot);
 			try
 			{
 				Iterator iterator = this.reportNavigationListenerList.iterator();
@@ -681,13 +677,13 @@ namespace garvino.dm.deviceapi
 					{
 						break;
 					}
-					IReportNavigationListener @object = (IReportNavigationListener)iterator.next();
-					@object.previousReport(eventSource);
+					IReportNavigationListener listener = (IReportNavigationListener)iterator.next();
+					listener.previousReport(reportEvent);
 				}
 			}
 			finally
 			{
-				System.Threading.Monitor.Exit(obj);
+				System.Threading.Monitor.Exit(syncRoot);
 			}
 		}
 

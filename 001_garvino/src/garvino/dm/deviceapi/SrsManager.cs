@@ -86,8 +86,8 @@ namespace garvino.dm.deviceapi
 
 					if (feedback != null)
 					{
-						ResponseEventFeedbackMessage m = new ResponseEventFeedbackMessage(feedback);
-						DeviceManagerClient.getInstance().sendMessageToServer(m);
+						ResponseEventFeedbackMessage message = new ResponseEventFeedbackMessage(feedback);
+						DeviceManagerClient.getInstance().sendMessageToServer(message);
 					}
 				}
 			} // End synchronized
@@ -146,9 +146,9 @@ namespace garvino.dm.deviceapi
 						{
 							// Don't add anything if the index goes beyond the actual roster size (which won't normally
 							//  happen though, if we calculate things right in the for loops)
-							int count = i + j;
-							if (count < actualRosterSize)
-								list.add((IResponder)copiedArray[count]);
+							int index = i + j;
+							if (index < actualRosterSize)
+								list.add((IResponder)copiedArray[index]);
 						} // End for each chunk
 						//Send roster of upto MAX_STUDENTS_PER_SEND students
 						while (!buildRoster(list, roster.getType(), (i == 0 ? true : false)))
@@ -220,10 +220,10 @@ namespace garvino.dm.deviceapi
 			{
 				for (int i = 0; i < tests.size(); i++)
 				{
-					java.util.List numQuestions = ((ITest)tests.get(i)).getQuestions();
+					java.util.List questions = ((ITest)tests.get(i)).getQuestions();
 					// The position in the list is the test index the server files these questions
 					// under.
-					buildQuestionsInTest(i, numQuestions);
+					buildQuestionsInTest(i, questions);
 				}
 				// Every question has already gone out as BuildTests messages, so the start message
 				// carries an empty test list. A null input is returned as null and nothing is
@@ -264,8 +264,7 @@ namespace garvino.dm.deviceapi
 
 		private bool buildRoster(java.util.Collection roster, RosterType type, bool clear)
 		{
-			int iClear = (clear) ? 1 : 0;
-			BuildRosterMessage message = new BuildRosterMessage(roster, type, iClear != 0 ? true : false);
+			BuildRosterMessage message = new BuildRosterMessage(roster, type, clear);
 			return DeviceManagerClient.getInstance().sendMessageToServer(message);
 		}
 
@@ -331,8 +330,7 @@ namespace garvino.dm.deviceapi
 
 		private bool buildTests(int testIndex, java.util.List questions, bool clear)
 		{
-			int iClear = (clear) ? 1 : 0;
-			BuildTestsMessage message = new BuildTestsMessage(testIndex, questions, iClear != 0 ? true : false);
+			BuildTestsMessage message = new BuildTestsMessage(testIndex, questions, clear);
 			return DeviceManagerClient.getInstance().sendMessageToServer(message);
 		}
 
@@ -387,8 +385,7 @@ namespace garvino.dm.deviceapi
 			logger.info("Removing srs listener");
 			lock (srsListenerList)
 			{
-				int rc = (srsListenerList.remove(l) == true ? 1 : 0);
-				return rc == 1 ? true : false;
+				return srsListenerList.remove(l);
 			} // End synchronized
 		}
 
@@ -436,8 +433,7 @@ namespace garvino.dm.deviceapi
 			logger.info("Removing srs controller listener");
 			lock (srsControllerListenerList)
 			{
-				int rc = (srsControllerListenerList.remove(l) == true ? 1 : 0);
-				return rc == 1 ? true : false;
+				return srsControllerListenerList.remove(l);
 			} // End synchronized
 		}
 
