@@ -18,53 +18,53 @@ namespace garvino.dm.deviceapi
 
 		int getSessionStudentNumber();
 
-		void setSessionStudentNumber(int i);
+		void setSessionStudentNumber(int sessionStudentNumber);
 		java.util.List getMCBarGraphData();
 
-		void setMCBarGraphData(java.util.List l);
+		void setMCBarGraphData(java.util.List mcBarGraphData);
 
-		void setStudentResponsesPerQuestion(java.util.List l);
+		void setStudentResponsesPerQuestion(java.util.List studentResponsesPerQuestion);
 
 		java.util.List getStudentSessionData();
 
-		void setStudentSessionData(java.util.List l);
+		void setStudentSessionData(java.util.List studentSessionData);
 
 		java.util.List getSessionQuestionsData();
 
-		void setSessionQuestionsData(java.util.List l);
+		void setSessionQuestionsData(java.util.List sessionQuestionsData);
 
 		double getSessionPercentCorrect();
 
 		string getSessionPercentCorrectStr();
 
-		void setSessionPercentCorrect(double d);
+		void setSessionPercentCorrect(double sessionPercentCorrect);
 
 		double getCurrentQuestionPercentCorrect();
 
 		string getCurrentQuestionPercentCorrectStr();
 
-		void setCurrentQuestionPercentCorrect(double d);
+		void setCurrentQuestionPercentCorrect(double currentQuestionPercentCorrect);
 
 		int getCurrentQuestionTotalResponses();
 
-		void setCurrentQuestionTotalResponses(int i);
+		void setCurrentQuestionTotalResponses(int currentQuestionTotalResponses);
 
 		/// <summary>
 		/// This index, together with the total count below, gives the position within the session.
 		/// </summary>
 		int getCurrentQuestionIndex();
 
-		void setCurrentQuestionIndex(int i);
+		void setCurrentQuestionIndex(int currentQuestionIndex);
 
 		int getSessionTotalNumberOfQuestions();
 
-		void setSessionTotalNumberOfQuestions(int i);
+		void setSessionTotalNumberOfQuestions(int sessionTotalNumberOfQuestions);
 
 		/// <summary>
 		/// Held as text, not as a number.
 		/// </summary>
 		string getQuestionTimeRemaining();
 
-		void setQuestionTimeRemaining(string str);
+		void setQuestionTimeRemaining(string questionTimeRemaining);
 	}
 }

@@ -62,26 +62,26 @@ namespace garvino.dm.deviceapi
 		public abstract MobiReportType getReportType();
 		
 		/// <summary>
-		/// Packs byte arrays from l, in order, into one 32-byte block. It stops at the first array
+		/// Packs byte arrays from lines, in order, into one 32-byte block. It stops at the first array
 		/// that would overflow the block, and unused bytes stay zero.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public virtual byte[] optimizeOneLine(java.util.List l, int i)
+		public virtual byte[] optimizeOneLine(java.util.List lines, int pendingLength)
 		{
-			int k = 0;
+			int offset = 0;
 			byte[] result = new byte[32];
-			for (java.util.Iterator it = l.iterator(); it.hasNext(); )
+			for (java.util.Iterator it = lines.iterator(); it.hasNext(); )
 			{
-				byte[] b = (byte[]) it.next();
-				if (k + b.Length > result.Length)
+				byte[] line = (byte[]) it.next();
+				if (offset + line.Length > result.Length)
 				{
 					break;
 				}
 				else
 				{
-					System.Array.Copy(b, 0, result, k, b.Length);
+					System.Array.Copy(line, 0, result, offset, line.Length);
 				}
-				k += b.Length;
+				offset += line.Length;
 			}
 			return result;
 		}
@@ -96,7 +96,7 @@ namespace garvino.dm.deviceapi
 		/// </summary>
 		public static byte getLsb(int i)
 		{
-			return (byte) System.Convert.ToByte((i & 255));
+			return System.Convert.ToByte(i & 255);
 		}
 		
 		public virtual int getTotalY()
@@ -109,18 +109,18 @@ namespace garvino.dm.deviceapi
 		/// default encoding.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		protected internal virtual byte[] getEncodedBytes(string str1, string str2)
+		protected internal virtual byte[] getEncodedBytes(string text, string charsetName)
 		{
 			try
 			{
-				return java.lang.String.instancehelper_getBytes(str1, str2);
+				return java.lang.String.instancehelper_getBytes(text, charsetName);
 			}
 			catch (java.io.UnsupportedEncodingException e)
 			{
-				logger.warning(new java.lang.StringBuilder().append(java.lang.String.format("Could not create %s byte array. ", new object[]{str2})).append((object) e).toString());
+				logger.warning(new java.lang.StringBuilder().append(java.lang.String.format("Could not create %s byte array. ", new object[]{charsetName})).append(e).toString());
 			}
 			
-			return java.lang.String.instancehelper_getBytes(str1);
+			return java.lang.String.instancehelper_getBytes(text);
 		}
 		
 		/// <summary>
@@ -137,9 +137,9 @@ namespace garvino.dm.deviceapi
 			
 				logger.info("Preparing next page");
 			
-				int i = getCollectionSize() - 1;
+				int lastIndex = getCollectionSize() - 1;
 			
-				if(currentItemNumber + getItemsPerPage() > i)
+				if(currentItemNumber + getItemsPerPage() > lastIndex)
 					currentItemNumber = currentItemNumber;
 				else
 					currentItemNumber += getItemsPerPage();
@@ -170,56 +170,52 @@ namespace garvino.dm.deviceapi
 		}
 		
 		/// <summary>
-		/// If the current item is past the last index of l, steps back by enough whole pages to
+		/// If the current item is past the last index of items, steps back by enough whole pages to
 		/// cover the overshoot, never below 0. Example: item 30, 25 entries and 10 per page give an
 		/// overshoot of 6, so one page back, giving 20.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		protected internal virtual int validateCurrentItemNumber(java.util.List l)
+		protected internal virtual int validateCurrentItemNumber(java.util.List items)
 		{
-			int i = currentItemNumber;
+			int itemNumber = currentItemNumber;
 			
-			int j = l.size() - 1;
+			int lastIndex = items.size() - 1;
 			
-			if (i > j)
+			if (itemNumber > lastIndex)
 			{
-				int k = i - j;
+				int overshoot = itemNumber - lastIndex;
 				
-				int l2;
+				int remainder;
 				
 				int remainderPageSize = getItemsPerPage();
 				// Handling -1 apart gives the same result as the division. It also avoids the
 				// overflow exception that int.MinValue / -1 raises in C#.
 				if (remainderPageSize == - 1) 
-					l2 = 0;
+					remainder = 0;
 				else
-					l2 = k % remainderPageSize;
+					remainder = overshoot % remainderPageSize;
 				
-				int m = l2;
-				
-				int l4;
+				int pagesBack;
 				
 				int quotientPageSize = getItemsPerPage();
 				if (quotientPageSize == - 1) 
-					l4 = -k;
+					pagesBack = -overshoot;
 				else
-					l4 = k / quotientPageSize;
+					pagesBack = overshoot / quotientPageSize;
 				
-				int n = l4;
-				
-				if (m > 0)
+				if (remainder > 0)
 				{
-					n++;
+					pagesBack++;
 				}
 				
-				i -= n * getItemsPerPage();
-				if (i < 0)
+				itemNumber -= pagesBack * getItemsPerPage();
+				if (itemNumber < 0)
 				{
-					i = 0;
+					itemNumber = 0;
 				}
 			}
 			
-			return i;
+			return itemNumber;
 		}
 		
 		/// <summary>
@@ -253,14 +249,14 @@ namespace garvino.dm.deviceapi
 		/// a 40-byte line gives one full block and an 8-byte piece that later lines may join.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public virtual java.util.List optimizeLineData(java.util.List l)
+		public virtual java.util.List optimizeLineData(java.util.List lines)
 		{
 			
-			int i = 0;
+			int pendingLength = 0;
 			java.util.ArrayList optimizedLines = new java.util.ArrayList(10);
 			java.util.ArrayList pendingLines = new java.util.ArrayList(10);
 			
-			for (java.util.Iterator it = l.iterator(); it.hasNext(); )
+			for (java.util.Iterator it = lines.iterator(); it.hasNext(); )
 			{
 				byte[] byteLine = (byte[]) it.next();
 				
@@ -269,50 +265,50 @@ namespace garvino.dm.deviceapi
 					// Pending short lines are flushed first so the byte order is kept.
 					if (pendingLines.size() > 0)
 					{
-						optimizedLines.add(optimizeOneLine(pendingLines, i));
+						optimizedLines.add(optimizeOneLine(pendingLines, pendingLength));
 						pendingLines.clear();
 					}
 					
-					int k = byteLine.Length;
-					int m = 0;
-					while (k > 32)
+					int remaining = byteLine.Length;
+					int offset = 0;
+					while (remaining > 32)
 					{
-						byte[] temp = new byte[32];
-						System.Array.Copy(byteLine, m, temp, 0, 32);
+						byte[] block = new byte[32];
+						System.Array.Copy(byteLine, offset, block, 0, 32);
 						
-					    optimizedLines.add(temp);
-					    m += 32;
-					    k = byteLine.Length - m;
+					    optimizedLines.add(block);
+					    offset += 32;
+					    remaining = byteLine.Length - offset;
 				    }
 				
-					i = k;
+					pendingLength = remaining;
 					
-					byte[] remainder = new byte[i];
+					byte[] remainder = new byte[pendingLength];
 					
-				    System.Array.Copy(byteLine, m, remainder, 0, i);
+				    System.Array.Copy(byteLine, offset, remainder, 0, pendingLength);
 					
 					pendingLines.add(remainder);
 					
 				}
-				else if (byteLine.Length + i < 32)
+				else if (byteLine.Length + pendingLength < 32)
 				{
 					pendingLines.add(byteLine);
-					i += byteLine.Length;
+					pendingLength += byteLine.Length;
 				}
 				else
 				{
 					// Nothing is pending before the first line, so there is no block to flush.
 					if (pendingLines.size() > 0)
-						optimizedLines.add(optimizeOneLine(pendingLines, i));
+						optimizedLines.add(optimizeOneLine(pendingLines, pendingLength));
 					pendingLines.clear();
 					pendingLines.add(byteLine);
-					i = byteLine.Length;
+					pendingLength = byteLine.Length;
 				}
 			}
 			
 			if (!pendingLines.isEmpty())
 			{
-				optimizedLines.add(optimizeOneLine(pendingLines, i));
+				optimizedLines.add(optimizeOneLine(pendingLines, pendingLength));
 			}
 			
 			return optimizedLines;
@@ -333,19 +329,17 @@ namespace garvino.dm.deviceapi
 		{
 			java.util.ArrayList footerData = new java.util.ArrayList();
 			
-			footerData.add(new byte[]{(byte) 128, (byte) 26, (byte) 12});
+			footerData.add(new byte[]{(byte) PG_NUM_ROWS_COLS_TAG, (byte) 26, (byte) 12});
 			
-			string str = getLighwaveFooterString();
+			string footer = getLighwaveFooterString();
 			
-			int i = java.lang.String.instancehelper_length(str) * (sbyte) LIGHTWAVE_CHARACTER_SIZE_IN_PIXEL_WHEN_COL_IS_26;
-			int j = (480 - i) / 2;
+			int textWidth = java.lang.String.instancehelper_length(footer) * (sbyte) LIGHTWAVE_CHARACTER_SIZE_IN_PIXEL_WHEN_COL_IS_26;
+			int x = (480 - textWidth) / 2;
 			
 			// x goes out as two bytes from getMsb and getLsb, followed by the y from getTotalY.
-			footerData.add(new byte[]{(byte) 132, (byte)(sbyte) getMsb(j), (byte)(sbyte) getLsb(j), (byte)(sbyte) getTotalY()});
+			footerData.add(new byte[]{(byte) PG_SETTEXTPOS_TAG, getMsb(x), getLsb(x), (byte) getTotalY()});
 			
-			byte[] encodedFooter = getEncodedBytes(str, "UTF-8");
-			
-			footerData.add(encodedFooter);
+			footerData.add(getEncodedBytes(footer, "UTF-8"));
 			
 			return footerData;
 		}

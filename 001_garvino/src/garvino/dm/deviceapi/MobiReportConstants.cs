@@ -1,8 +1,7 @@
 namespace garvino.dm.deviceapi
 {
 	/// <summary>
-	/// The command bytes of the handheld screen that the report classes use by name; the sibling
-	/// reports write the same commands as literals (0x80 + n).
+	/// The command bytes of the handheld screen, which the report classes use by name.
 	/// </summary>
 	public abstract partial class MobiReport
 	{
@@ -26,7 +25,7 @@ namespace garvino.dm.deviceapi
 		/// </summary>
 		public static byte getMsb(int i)
 		{
-			return (byte) System.Convert.ToByte(((i >> 8) & 255));
+			return System.Convert.ToByte((i >> 8) & 255);
 		}
 	}
 }

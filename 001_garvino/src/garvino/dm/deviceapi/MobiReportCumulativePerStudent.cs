@@ -67,16 +67,16 @@ namespace garvino.dm.deviceapi
         protected internal virtual void initializeScreen()
         {
             logger.info("Adding page init data.");
-            screenLines.add(unchecked(new byte[] { 0x81, (byte)FG_COLOR, (byte)BG_COLOR, ROWS, 0x80, COLS, ROWS }));
-            screenLines.add(new byte[] { 0x84, 0, (byte)getIdX(), 0 });
+            screenLines.add(unchecked(new byte[] { PG_FORMAT_TAG, FG_COLOR, BG_COLOR, FF, PG_NUM_ROWS_COLS_TAG, COLS, ROWS }));
+            screenLines.add(new byte[] { PG_SETTEXTPOS_TAG, 0, (byte)getIdX(), 0 });
             screenLines.add(System.Text.Encoding.ASCII.GetBytes("ID"));
-            screenLines.add(new byte[] { 0x84, 0, (byte)getNameX(), 0 });
+            screenLines.add(new byte[] { PG_SETTEXTPOS_TAG, 0, (byte)getNameX(), 0 });
             screenLines.add(System.Text.Encoding.ASCII.GetBytes("STUDENT"));
-            screenLines.add(new byte[] { 0x84, (byte)getMsb(getScoreX()), (byte)getLsb(getScoreX()), 0 });
+            screenLines.add(new byte[] { PG_SETTEXTPOS_TAG, getMsb(getScoreX()), getLsb(getScoreX()), 0 });
             screenLines.add(System.Text.Encoding.ASCII.GetBytes(" SCORE "));
-            screenLines.add(new byte[] { 0x84, 1, (byte)getPercentX(), 0 });
+            screenLines.add(new byte[] { PG_SETTEXTPOS_TAG, 1, (byte)getPercentX(), 0 });
             screenLines.add(System.Text.Encoding.ASCII.GetBytes(" % "));
-            screenLines.add(new byte[] { 0x84, 0, (byte)getTotalX(), (byte)getTotalY() });
+            screenLines.add(new byte[] { PG_SETTEXTPOS_TAG, 0, (byte)getTotalX(), (byte)getTotalY() });
             screenLines.add(System.Text.Encoding.ASCII.GetBytes("TOTAL CORRECT ="));
         }
 
@@ -208,7 +208,7 @@ namespace garvino.dm.deviceapi
                 if (studentIdDirty[row])
                 {
                     logger.info("StudentId is dirty... updating");
-                    lines.add(new byte[] { 0x84, 0, (byte)getIdX(), (byte)posY });
+                    lines.add(new byte[] { PG_SETTEXTPOS_TAG, 0, (byte)getIdX(), (byte)posY });
                     // Padding and then cutting to exactly four characters lets a short new ID
                     // fully overwrite a longer old one, for example "7" becomes "7   ".
                     text = org.apache.commons.lang.StringUtils.rightPad(studentId[row], 4);
@@ -222,7 +222,7 @@ namespace garvino.dm.deviceapi
                 if (studentNameDirty[row])
                 {
                     logger.info("StudentName is dirty... updating");
-                    lines.add(new byte[] { 0x84, 0, (byte)getNameX(), (byte)posY });
+                    lines.add(new byte[] { PG_SETTEXTPOS_TAG, 0, (byte)getNameX(), (byte)posY });
                     // Names are cut to the same fixed width and, unlike IDs, encoded as UTF-8.
                     text = org.apache.commons.lang.StringUtils.rightPad(studentName[row], getNumOfNameChars());
                     if (text.Length > getNumOfNameChars())
@@ -239,11 +239,11 @@ namespace garvino.dm.deviceapi
                     // slash plus rightPad 3. Example: 5 of 20 gives "  5/20 ".
                     if (score[row] == -1 || total[row] == -1)
                     {
-                        lines.add(new byte[] { 0x84, (byte)getMsb(getScoreX()), (byte)getLsb(getScoreX()), (byte)posY, 32, 32, 32, 32, 32, 32, 32 });
+                        lines.add(new byte[] { PG_SETTEXTPOS_TAG, getMsb(getScoreX()), getLsb(getScoreX()), (byte)posY, 32, 32, 32, 32, 32, 32, 32 });
                     }
                     else
                     {
-                        lines.add(new byte[] { 0x84, (byte)getMsb(getScoreX()), (byte)getLsb(getScoreX()), (byte)posY });
+                        lines.add(new byte[] { PG_SETTEXTPOS_TAG, getMsb(getScoreX()), getLsb(getScoreX()), (byte)posY });
                         text = org.apache.commons.lang.StringUtils.leftPad(score[row].ToString(), 3) + "/" + org.apache.commons.lang.StringUtils.rightPad(total[row].ToString(), 3);
                         lines.add(java.lang.String.instancehelper_getBytes(text));
                     }
@@ -255,11 +255,11 @@ namespace garvino.dm.deviceapi
                     // Four spaces match the padded percent field, wide enough for "100%".
                     if (percent[row] == -1d)
                     {
-                        lines.add(new byte[] { 0x84, 1, (byte)getPercentX(), (byte)posY, 32, 32, 32, 32 });
+                        lines.add(new byte[] { PG_SETTEXTPOS_TAG, 1, (byte)getPercentX(), (byte)posY, 32, 32, 32, 32 });
                     }
                     else
                     {
-                        lines.add(new byte[] { 0x84, 1, (byte)getPercentX(), (byte)posY });
+                        lines.add(new byte[] { PG_SETTEXTPOS_TAG, 1, (byte)getPercentX(), (byte)posY });
                         // Half-even rounding sends ties to the even integer: 62.5 gives 62, 63.5
                         // gives 64.
                         int rounded = new java.math.BigDecimal(percent[row]).setScale(0, java.math.BigDecimal.ROUND_HALF_EVEN).intValue();
@@ -279,7 +279,7 @@ namespace garvino.dm.deviceapi
             // OFFSET is read as a signed byte, so values from 128 to 255 move the footer left
             // rather than right.
             int posX = footerX + unchecked((sbyte)OFFSET);
-            lines.add(new byte[] { 0x84, (byte)getMsb(posX), (byte)getLsb(posX), (byte)getTotalY() });
+            lines.add(new byte[] { PG_SETTEXTPOS_TAG, getMsb(posX), getLsb(posX), (byte)getTotalY() });
             int rounded = new java.math.BigDecimal(pctCorrect).setScale(0, java.math.BigDecimal.ROUND_HALF_EVEN).intValue();
             // Padded to six characters so a shorter new percent clears the tail of a longer old
             // one.

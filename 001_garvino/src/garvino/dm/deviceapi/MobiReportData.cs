@@ -34,9 +34,9 @@ namespace garvino.dm.deviceapi
 		/// <summary>
 		/// Items are StudentResponse; the list must be a java.util.ArrayList.
 		/// </summary>
-		public virtual void setStudentResponsesPerQuestion(java.util.List l)
+		public virtual void setStudentResponsesPerQuestion(java.util.List studentResponsesPerQuestion)
 		{
-			studentResponsesPerQuestion = (java.util.ArrayList) l;
+			this.studentResponsesPerQuestion = (java.util.ArrayList) studentResponsesPerQuestion;
 		}
 
 		public virtual java.util.List getMCBarGraphData()
@@ -47,9 +47,9 @@ namespace garvino.dm.deviceapi
 		/// <summary>
 		/// Items are MCBarGraphData; the list must be a java.util.ArrayList.
 		/// </summary>
-		public virtual void setMCBarGraphData(java.util.List l)
+		public virtual void setMCBarGraphData(java.util.List mcBarGraphData)
 		{
-			mcBarGraphData = (java.util.ArrayList) l;
+			this.mcBarGraphData = (java.util.ArrayList) mcBarGraphData;
 		}
 
 		public virtual java.util.List getStudentSessionData()
@@ -60,9 +60,9 @@ namespace garvino.dm.deviceapi
 		/// <summary>
 		/// Items are StudentSessionData.
 		/// </summary>
-		public virtual void setStudentSessionData(java.util.List l)
+		public virtual void setStudentSessionData(java.util.List studentSessionData)
 		{
-			studentSessionData = l;
+			this.studentSessionData = studentSessionData;
 		}
 
 		public virtual java.util.List getSessionQuestionsData()
@@ -73,9 +73,9 @@ namespace garvino.dm.deviceapi
 		/// <summary>
 		/// Items are IQuestionData.
 		/// </summary>
-		public virtual void setSessionQuestionsData(java.util.List l)
+		public virtual void setSessionQuestionsData(java.util.List sessionQuestionsData)
 		{
-			sessionQuestionsData = l;
+			this.sessionQuestionsData = sessionQuestionsData;
 		}
 
 		public virtual int getSessionStudentNumber()
@@ -83,9 +83,9 @@ namespace garvino.dm.deviceapi
 			return sessionStudentNumber;
 		}
 
-		public virtual void setSessionStudentNumber(int i)
+		public virtual void setSessionStudentNumber(int sessionStudentNumber)
 		{
-			sessionStudentNumber = i;
+			this.sessionStudentNumber = sessionStudentNumber;
 		}
 
 		public virtual double getSessionPercentCorrect()
@@ -98,9 +98,9 @@ namespace garvino.dm.deviceapi
 			return getPercentString(sessionPercentCorrect);
 		}
 
-		public virtual void setSessionPercentCorrect(double d)
+		public virtual void setSessionPercentCorrect(double sessionPercentCorrect)
 		{
-			sessionPercentCorrect = d;
+			this.sessionPercentCorrect = sessionPercentCorrect;
 		}
 
 		public virtual double getCurrentQuestionPercentCorrect()
@@ -113,9 +113,9 @@ namespace garvino.dm.deviceapi
 			return getPercentString(currentQuestionPercentCorrect);
 		}
 
-		public virtual void setCurrentQuestionPercentCorrect(double d)
+		public virtual void setCurrentQuestionPercentCorrect(double currentQuestionPercentCorrect)
 		{
-			currentQuestionPercentCorrect = d;
+			this.currentQuestionPercentCorrect = currentQuestionPercentCorrect;
 		}
 
 		public virtual int getCurrentQuestionTotalResponses()
@@ -123,9 +123,9 @@ namespace garvino.dm.deviceapi
 			return currentQuestionTotalResponses;
 		}
 
-		public virtual void setCurrentQuestionTotalResponses(int i)
+		public virtual void setCurrentQuestionTotalResponses(int currentQuestionTotalResponses)
 		{
-			currentQuestionTotalResponses = i;
+			this.currentQuestionTotalResponses = currentQuestionTotalResponses;
 		}
 
 		/// <summary>
@@ -136,9 +136,9 @@ namespace garvino.dm.deviceapi
 			return currentQuestionIndex;
 		}
 
-		public virtual void setCurrentQuestionIndex(int i)
+		public virtual void setCurrentQuestionIndex(int currentQuestionIndex)
 		{
-			currentQuestionIndex = i;
+			this.currentQuestionIndex = currentQuestionIndex;
 		}
 
 		public virtual int getSessionTotalNumberOfQuestions()
@@ -146,9 +146,9 @@ namespace garvino.dm.deviceapi
 			return sessionTotalNumberOfQuestions;
 		}
 
-		public virtual void setSessionTotalNumberOfQuestions(int i)
+		public virtual void setSessionTotalNumberOfQuestions(int sessionTotalNumberOfQuestions)
 		{
-			sessionTotalNumberOfQuestions = i;
+			this.sessionTotalNumberOfQuestions = sessionTotalNumberOfQuestions;
 		}
 
 		/// <summary>
@@ -159,9 +159,9 @@ namespace garvino.dm.deviceapi
 			return questionTimeRemaining;
 		}
 
-		public virtual void setQuestionTimeRemaining(string str)
+		public virtual void setQuestionTimeRemaining(string questionTimeRemaining)
 		{
-			questionTimeRemaining = str;
+			this.questionTimeRemaining = questionTimeRemaining;
 		}
 	}
 }

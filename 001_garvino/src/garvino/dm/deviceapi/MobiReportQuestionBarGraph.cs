@@ -53,7 +53,7 @@ namespace garvino.dm.deviceapi {
 		protected internal virtual void initializeScreen() {
 			logger.info("Adding page init data.");
 			screenLines.add(new byte[] { 
-				(byte) PG_FORMAT_TAG, (byte) FG_COLOR, (byte) BG_COLOR, FF, (byte) PG_NUM_ROWS_COLS_TAG, COLS, ROWS
+				(byte) PG_FORMAT_TAG, FG_COLOR, BG_COLOR, FF, (byte) PG_NUM_ROWS_COLS_TAG, COLS, ROWS
 			});
 		}
 
@@ -158,11 +158,11 @@ namespace garvino.dm.deviceapi {
 						s = s.Substring(0, numberLength);
 					}
 					if(s.Equals("")) {
-						byte[] b = new byte[numberLength];
+						byte[] spaces = new byte[numberLength];
 						for(int j = 0; j < numberLength; j++) {
-							b[j] = (byte) ' ';
+							spaces[j] = (byte) ' ';
 						}
-						lineData.add(b);
+						lineData.add(spaces);
 					} else {
 						lineData.add(java.lang.String.instancehelper_getBytes(s));
 					}
@@ -176,16 +176,16 @@ namespace garvino.dm.deviceapi {
 				if(answerBarDirty[i] || answerCorrectDirty[i].booleanValue()) {
 					logger.info("Answer bar is dirty... Updating");
 					// Coordinates above 255, such as 400, need the two-byte x form.
-					lineData.add(new byte[] { PG_SETTEXTPOS_TAG, (byte) getMsb(getBarX()), (byte) getLsb(getBarX()), 
+					lineData.add(new byte[] { PG_SETTEXTPOS_TAG, getMsb(getBarX()), getLsb(getBarX()), 
 							((byte)((i * getNextPosY()) + getItemPosY())) });
 					// A value of -1 means the slot is empty. In that case answerCorrect is null
 					// and must not be read.
 					if(answerBar[i] != -1) {
 						if(answerCorrect[i].booleanValue()) {
-							lineData.add(new byte[] { (byte) PG_FORMAT_TAG, COLOR_GREEN, (byte) BG_COLOR });
+							lineData.add(new byte[] { (byte) PG_FORMAT_TAG, COLOR_GREEN, BG_COLOR });
 						}
 						else {
-						    lineData.add(new byte[] { (byte) PG_FORMAT_TAG, (byte) COLOR_RED, (byte) BG_COLOR });
+						    lineData.add(new byte[] { (byte) PG_FORMAT_TAG, (byte) COLOR_RED, BG_COLOR });
 						}
 						
 						// The result is truncated. For example, 37.5% of 150 gives (int)56.25 = 56
@@ -196,29 +196,28 @@ namespace garvino.dm.deviceapi {
 						lineData.add(new byte[] { (byte) PG_HLINE_TAG, (byte) getBarLength(), (byte) hlinePixels});
 						
 						// Restore colors
-						lineData.add(new byte[] { (byte) PG_FORMAT_TAG, (byte) FG_COLOR, (byte) BG_COLOR });
+						lineData.add(new byte[] { (byte) PG_FORMAT_TAG, FG_COLOR, BG_COLOR });
 					} else {
 						// Drawing in the background colour erases the previous bar and its
 						// outline.
-						lineData.add(new byte[] { (byte) PG_FORMAT_TAG, (byte) BG_COLOR, (byte) BG_COLOR });
+						lineData.add(new byte[] { (byte) PG_FORMAT_TAG, BG_COLOR, BG_COLOR });
 						// Set it to get rid of the border for the empty box...
 						lineData.add(new byte[] { (byte) PG_HLINE_TAG, (byte) getBarLength(), 0});
 						// Restore colors
-						lineData.add(new byte[] { (byte) PG_FORMAT_TAG, (byte) FG_COLOR, (byte) BG_COLOR });
+						lineData.add(new byte[] { (byte) PG_FORMAT_TAG, FG_COLOR, BG_COLOR });
 					}
 				}
 				logger.info("(answerPercentDirty[" + i + "])=" + answerPercentDirty[i]);
 				if(answerPercentDirty[i]) {
 					logger.info("Answer percent is dirty... Updating");
 					int percentX = getPercentX();
-					lineData.add(new byte[] { PG_SETTEXTPOS_TAG, (byte) getMsb(percentX), (byte) getLsb(percentX), 
+					lineData.add(new byte[] { PG_SETTEXTPOS_TAG, getMsb(percentX), getLsb(percentX), 
 							((byte)((i * getNextPosY()) + getItemPosY())) });
 					if(answerPercent[i] != -1) {
 						// Half-even rounding gives 12.5 to 12 and 13.5 to 14. Padding to 4
 						// characters, as in "12% ", clears longer old text such as "100%".
-						int it = new BigDecimal(answerPercent[i]).setScale(0, BigDecimal.ROUND_HALF_EVEN).intValue();
-						String result = StringUtils.rightPad((it) + "%", 4);
-						lineData.add(java.lang.String.instancehelper_getBytes(result));
+						int rounded = new BigDecimal(answerPercent[i]).setScale(0, BigDecimal.ROUND_HALF_EVEN).intValue();
+						lineData.add(java.lang.String.instancehelper_getBytes(StringUtils.rightPad((rounded) + "%", 4)));
 					} else {
 						// Four spaces match the padded width of the percent text.
 						lineData.add(new byte[] { (byte) ' ', (byte) ' ', (byte) ' ', (byte) ' '});

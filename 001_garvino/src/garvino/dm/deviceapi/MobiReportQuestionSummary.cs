@@ -34,10 +34,10 @@ namespace garvino.dm.deviceapi
     /// </summary>
     protected internal virtual void initializeScreen() {
          logger.info("Adding page init data.");
-     screenLines.add(unchecked(new byte[]{(byte)129, (byte)MobiReport.FG_COLOR, (byte)MobiReport.BG_COLOR, (byte)128, COLS, 9, 12}));
+     screenLines.add(unchecked(new byte[]{PG_FORMAT_TAG, MobiReport.FG_COLOR, MobiReport.BG_COLOR, PG_NUM_ROWS_COLS_TAG, COLS, ROWS, FF}));
      // Only the last two bytes carry x and y, and the byte before x is 0. getTotalX and getTotalY
      // must therefore each stay within 0 to 255.
-     screenLines.add(new byte[]{(byte)132, 0, (byte)(sbyte)getTotalX(), (byte)(sbyte)getTotalY()});
+     screenLines.add(new byte[]{PG_SETTEXTPOS_TAG, 0, (byte)getTotalX(), (byte)getTotalY()});
      screenLines.add(new byte[]{84, 79, 84, 65, 76, 32, 67, 79, 82, 82, 69, 67, 84, 32, 61, 32});
      }
 
@@ -51,13 +51,13 @@ namespace garvino.dm.deviceapi
          totalCorrect = data.getSessionPercentCorrectStr();
          totalCorrectDirty = !java.lang.String.instancehelper_equals(totalCorrect, totalCorrectOld);
          int index = 0;
-         java.util.List TQuestionData = data.getSessionQuestionsData();
-         currentItemNumber = validateCurrentItemNumber(TQuestionData);
+         java.util.List questionsData = data.getSessionQuestionsData();
+         currentItemNumber = validateCurrentItemNumber(questionsData);
          // Fills slots from the page window, clipped to the list size. With 10 questions,
          // currentItemNumber 8 and 4 per page, slots 0 and 1 get items 8 and 9, and slots 2 and 3
          // fall to the blanking loop.
-         for (int i = currentItemNumber; i < TQuestionData.size() && i < currentItemNumber + getItemsPerPage(); i++) {
-             IQuestionData questionData = (IQuestionData) TQuestionData.get(i);
+         for (int i = currentItemNumber; i < questionsData.size() && i < currentItemNumber + getItemsPerPage(); i++) {
+             IQuestionData questionData = (IQuestionData) questionsData.get(i);
              questionNumberOld[index] = questionNumber[index];
              questionNumber[index] = questionData.getQuestionNumber();
              questionNumberDirty[index] = questionNumber[index] != questionNumberOld[index];
@@ -109,44 +109,44 @@ namespace garvino.dm.deviceapi
      }
 
      public override int getItemsPerPage() {
-         return 4;
+         return ITEMS_PER_PAGE;
      }
 
     protected internal virtual java.util.ArrayList getLineData() {
          logger.info("Creating report item data");
-         java.util.ArrayList @out = new java.util.ArrayList();
+         java.util.ArrayList lines = new java.util.ArrayList();
      // Each changed field gets its own position command, then its bytes. Unchanged fields send
      // nothing. Row y is i * getNextPosY() + getItemPosY(), which gives 10, 50, 90 and 130 here.
      for (int i = 0; i < getItemsPerPage(); ) {
              if (questionNumberDirty[i]) {
                  logger.info("QuestionNumber is dirty... updating");
-         @out.add(new byte[]{(byte)132, 0, (byte)(sbyte)getNumberX(), (byte)(sbyte)(i * getNextPosY() + getItemPosY())});
+         lines.add(new byte[]{PG_SETTEXTPOS_TAG, 0, (byte)getNumberX(), (byte)(i * getNextPosY() + getItemPosY())});
                  // Four spaces overwrite whatever number was drawn before.
                  if (questionNumber[i] == -1) {
-                     @out.add(new byte[]{32, 32, 32, 32});
+                     lines.add(new byte[]{32, 32, 32, 32});
                  } else {
                      // rightPad only pads to 4 characters. A longer number is sent in full.
-                     @out.add(java.lang.String.instancehelper_getBytes(StringUtils.rightPad(questionNumber[i] + "", 4)));
+                     lines.add(java.lang.String.instancehelper_getBytes(StringUtils.rightPad(questionNumber[i] + "", 4)));
                  }
              }
              if (questionBarDirty[i]) {
                  logger.info("QuestionBar is dirty... updating");
-         @out.add(new byte[]{(byte)132, 0, (byte)(sbyte)getBarX(), (byte)(sbyte)(i * getNextPosY() + getItemPosY())});
+         lines.add(new byte[]{PG_SETTEXTPOS_TAG, 0, (byte)getBarX(), (byte)(i * getNextPosY() + getItemPosY())});
                  if (questionBar[i] == -1.0) {
                      // For a blank slot, the bar is redrawn with filled length 0 using BG_COLOR
                      // only, so the old bar disappears.
-                     @out.add(unchecked(new byte[]{(byte)129, (byte)MobiReport.BG_COLOR, (byte)MobiReport.BG_COLOR}));
-             @out.add(unchecked(new byte[]{(byte)131, (byte)(sbyte)getBarLength(), 0, (byte)MobiReport.BG_COLOR}));
-             @out.add(unchecked(new byte[]{(byte)129, (byte)MobiReport.FG_COLOR, (byte)MobiReport.BG_COLOR}));
+                     lines.add(unchecked(new byte[]{PG_FORMAT_TAG, MobiReport.BG_COLOR, MobiReport.BG_COLOR}));
+             lines.add(unchecked(new byte[]{PG_HLINE_TAG, (byte)getBarLength(), 0, MobiReport.BG_COLOR}));
+             lines.add(unchecked(new byte[]{PG_FORMAT_TAG, MobiReport.FG_COLOR, MobiReport.BG_COLOR}));
                  } else {
                      // The filled length is truncated toward zero. For example, 62.5% of 150 is
                      // 93.75, which becomes 93.
                      int length = (int) (getBarLength() * (questionBar[i] / 100));
-                     @out.add(new byte[]{(byte)129, (byte)28, (byte)224});
-                     @out.add(new byte[]{(byte)131, (byte)(sbyte)getBarLength(), (byte)(sbyte)length, (byte)224});
+                     lines.add(new byte[]{PG_FORMAT_TAG, COLOR_GREEN, COLOR_RED});
+                     lines.add(new byte[]{PG_HLINE_TAG, (byte)getBarLength(), (byte)length, COLOR_RED});
              // Both branches end by sending FG_COLOR/BG_COLOR again, so text that follows uses the
              // same values as the rest of the screen.
-             @out.add(unchecked(new byte[]{(byte)129, (byte)MobiReport.FG_COLOR, (byte)MobiReport.BG_COLOR}));
+             lines.add(unchecked(new byte[]{PG_FORMAT_TAG, MobiReport.FG_COLOR, MobiReport.BG_COLOR}));
                  }
              }
              if (questionPercentDirty[i].booleanValue()) {
@@ -154,31 +154,31 @@ namespace garvino.dm.deviceapi
          int percentX = getPercentX();
          // percentX goes through getMsb/getLsb because an override returns 400, which does not fit
          // in one byte. The y value must still fit in one byte.
-         @out.add(new byte[]{(byte)132, (byte)(sbyte)MobiReport.getMsb(percentX), (byte)(sbyte)MobiReport.getLsb(percentX), (byte)(sbyte)(i * getNextPosY() + getItemPosY())});
+         lines.add(new byte[]{PG_SETTEXTPOS_TAG, MobiReport.getMsb(percentX), MobiReport.getLsb(percentX), (byte)(i * getNextPosY() + getItemPosY())});
                  if (java.lang.String.instancehelper_equals(questionPercent[i], "")) {
-                     @out.add(new byte[]{32, 32, 32, 32});
+                     lines.add(new byte[]{32, 32, 32, 32});
                  } else {
-                     @out.add(java.lang.String.instancehelper_getBytes(StringUtils.rightPad(questionPercent[i], 4)));
+                     lines.add(java.lang.String.instancehelper_getBytes(StringUtils.rightPad(questionPercent[i], 4)));
                  }
              }
              i++;
          }
-         return @out;
+         return lines;
      }
 
     protected internal virtual java.util.ArrayList getTotalCorrectReportData() {
          logger.info("Generating total correct data");
-         java.util.ArrayList @out = new java.util.ArrayList();
+         java.util.ArrayList lines = new java.util.ArrayList();
          int totalCorrectX = getTotalCorrectX();
-     @out.add(new byte[]{(byte)132, (byte)(sbyte)MobiReport.getMsb(totalCorrectX), (byte)(sbyte)MobiReport.getLsb(totalCorrectX), (byte)(sbyte)getTotalY()});
+     lines.add(new byte[]{PG_SETTEXTPOS_TAG, MobiReport.getMsb(totalCorrectX), MobiReport.getLsb(totalCorrectX), (byte)getTotalY()});
          try {
              // Padding to 6 characters lets a shorter value cover a longer one sent earlier. If
              // UTF-8 is rejected, only the position command is sent.
-             @out.add(java.lang.String.instancehelper_getBytes(StringUtils.rightPad(totalCorrect, 6), "UTF-8"));
+             lines.add(java.lang.String.instancehelper_getBytes(StringUtils.rightPad(totalCorrect, 6), "UTF-8"));
          } catch (java.io.UnsupportedEncodingException ex) {
              logger.warning(java.lang.Throwable.instancehelper_toString(ex));
          }
-         return @out;
+         return lines;
      }
 
      public virtual int getNumberX() {
@@ -243,8 +243,8 @@ namespace garvino.dm.deviceapi
 
     private void logData(MobiReportData pData) {
          logger.info(new java.lang.StringBuilder().append("TotalCorrect = ").append(pData.getSessionPercentCorrect()).toString());
-         java.util.List TQuestionData = pData.getSessionQuestionsData();
-     for (java.util.Iterator iterator = TQuestionData.iterator(); iterator.hasNext(); ) {
+         java.util.List questionsData = pData.getSessionQuestionsData();
+     for (java.util.Iterator iterator = questionsData.iterator(); iterator.hasNext(); ) {
              IQuestionData questionData = (IQuestionData) iterator.next();
              logger.info(new java.lang.StringBuilder().append("QuestionNumber = ").append(questionData.getQuestionNumber()).append(", NumCorrect = ").append(questionData.getNumCorrect()).append(", NumIncorrect = ").append(questionData.getNumIncorrect()).append(", PercentCorrect = ").append(questionData.getPercentCorrect()).toString());
          }
@@ -261,10 +261,10 @@ namespace garvino.dm.deviceapi
     public override java.util.List getCurrentScreen() {
          this.@lock.@lock();
          logger.info("Returning the current screen.");
-         java.util.List TList = optimizeLineData(screenLines);
+         java.util.List screen = optimizeLineData(screenLines);
          screenLines.clear();
          this.@lock.unlock();
-         return TList;
+         return screen;
      }
 
     public override MobiReportType getReportType() {

@@ -35,7 +35,7 @@ namespace garvino.dm.deviceapi
 
 		protected internal virtual void initializeScreen()
 		{
-			screenLines.add(new byte[] { PG_FORMAT_TAG, (byte) FG_COLOR, (byte) BG_COLOR, FF, PG_NUM_ROWS_COLS_TAG, COLS, ROWS });
+			screenLines.add(new byte[] { PG_FORMAT_TAG, FG_COLOR, BG_COLOR, FF, PG_NUM_ROWS_COLS_TAG, COLS, ROWS });
 		}
 
 		protected internal override void processData()

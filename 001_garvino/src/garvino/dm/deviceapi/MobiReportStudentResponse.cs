@@ -31,14 +31,14 @@ namespace garvino.dm.deviceapi
 		internal readonly int responseX;
 		internal readonly int okX;
 		/// <summary>
-		/// Screen grid size, matching the 26 and 12 sent in the start-frame command.
+		/// Screen grid size, sent in the start-frame command.
 		/// </summary>
 		protected internal const int ROWS = 12;
 		protected internal const int COLS = 26;
 		private const int ITEMS_PER_PAGE = 6;
 
 		/// <summary>
-		/// Header commands; the bytes after 0x80 + 4 are the x position as high and low bytes, then
+		/// Header commands; the bytes after PG_SETTEXTPOS_TAG are the x position as high and low bytes, then
 		/// y. Positions of 256 or more need the high byte, which is why RESPONSE uses getMsb and
 		/// getLsb.
 		/// </summary>
@@ -46,23 +46,23 @@ namespace garvino.dm.deviceapi
 		protected internal virtual void initializeScreen()
 		{
 			// Clear and Start Frame 2
-			this.screenLines.add((object)new byte[] { (byte)(0x80 + 1), (byte)global::garvino.dm.deviceapi.MobiReport.FG_COLOR, (byte)global::garvino.dm.deviceapi.MobiReport.BG_COLOR, (byte)12,
-            (byte)0x80, (byte)26, (byte)12 });
+			this.screenLines.add(new byte[] { PG_FORMAT_TAG, global::garvino.dm.deviceapi.MobiReport.FG_COLOR, global::garvino.dm.deviceapi.MobiReport.BG_COLOR, FF,
+            PG_NUM_ROWS_COLS_TAG, COLS, ROWS });
 			// ID
-			this.screenLines.add((object)new byte[] { (byte)(0x80 + 4), 0, (byte)this.getIdX(), 0 });
-			this.screenLines.add((object)new byte[] { (byte)'I', (byte)'D' });
+			this.screenLines.add(new byte[] { PG_SETTEXTPOS_TAG, 0, (byte)this.getIdX(), 0 });
+			this.screenLines.add(new byte[] { (byte)'I', (byte)'D' });
 			// STUDENT
-			this.screenLines.add((object)new byte[] { (byte)(0x80 + 4), 0, (byte)this.getNameX(), 0 });
-			this.screenLines.add((object)new byte[] { (byte)'S', (byte)'T', (byte)'U', (byte)'D', (byte)'E', (byte)'N', (byte)'T' });
+			this.screenLines.add(new byte[] { PG_SETTEXTPOS_TAG, 0, (byte)this.getNameX(), 0 });
+			this.screenLines.add(new byte[] { (byte)'S', (byte)'T', (byte)'U', (byte)'D', (byte)'E', (byte)'N', (byte)'T' });
 			// RESPONSE
-			this.screenLines.add((object)new byte[] { (byte)(0x80 + 4), (byte)global::garvino.dm.deviceapi.MobiReport.getMsb(this.getResponseX()), (byte)global::garvino.dm.deviceapi.MobiReport.getLsb(this.getResponseX()), 0 });
-			this.screenLines.add((object)new byte[] { (byte)'R', (byte)'E', (byte)'S', (byte)'P', (byte)'O', (byte)'N', (byte)'S', (byte)'E' });
+			this.screenLines.add(new byte[] { PG_SETTEXTPOS_TAG, global::garvino.dm.deviceapi.MobiReport.getMsb(this.getResponseX()), global::garvino.dm.deviceapi.MobiReport.getLsb(this.getResponseX()), 0 });
+			this.screenLines.add(new byte[] { (byte)'R', (byte)'E', (byte)'S', (byte)'P', (byte)'O', (byte)'N', (byte)'S', (byte)'E' });
 			// OK
-			this.screenLines.add((object)new byte[] { (byte)(0x80 + 4), 1, (byte)this.getOkX(), 0 });
-			this.screenLines.add((object)new byte[] { (byte)'O', (byte)'K', (byte)'?' });
+			this.screenLines.add(new byte[] { PG_SETTEXTPOS_TAG, 1, (byte)this.getOkX(), 0 });
+			this.screenLines.add(new byte[] { (byte)'O', (byte)'K', (byte)'?' });
 			// TOTAL CORRECT =
-			this.screenLines.add((object)new byte[] { (byte)(0x80 + 4), 0, (byte)this.getTotalX(), (byte)this.getTotalY() });
-			this.screenLines.add((object)new byte[] { (byte)'T', (byte)'O', (byte)'T', (byte)'A', (byte)'L', (byte)' ', (byte)'C', (byte)'O', (byte)'R', (byte)'R', (byte)'E', (byte)'C', (byte)'T', (byte)' ', (byte)'=' });
+			this.screenLines.add(new byte[] { PG_SETTEXTPOS_TAG, 0, (byte)this.getTotalX(), (byte)this.getTotalY() });
+			this.screenLines.add(new byte[] { (byte)'T', (byte)'O', (byte)'T', (byte)'A', (byte)'L', (byte)' ', (byte)'C', (byte)'O', (byte)'R', (byte)'R', (byte)'E', (byte)'C', (byte)'T', (byte)' ', (byte)'=' });
 		}
 
 		/// <summary>
@@ -74,7 +74,7 @@ namespace garvino.dm.deviceapi
 		{
 			// Always update the footer data
 			this.pctCorrectOld = this.pctCorrect;
-			this.pctCorrect = (double)this.data.getCurrentQuestionPercentCorrect();
+			this.pctCorrect = this.data.getCurrentQuestionPercentCorrect();
 			this.pctCorrectDirty = this.pctCorrect != this.pctCorrectOld;
 			int j = 0;
 			global::java.util.ArrayList responses = (global::java.util.ArrayList)this.data.getStudentResponsesPerQuestion();
@@ -90,13 +90,13 @@ namespace garvino.dm.deviceapi
 				global::garvino.dm.deviceapi.StudentResponse r = (global::garvino.dm.deviceapi.StudentResponse)responses.get(i);
 				this.studentIdOld[j] = this.studentId[j];
 				this.studentId[j] = r.getId();
-				this.studentIdDirty[j] = !(global::java.lang.String.instancehelper_equals(this.studentId[j], (object)this.studentIdOld[j]));
+				this.studentIdDirty[j] = !(global::java.lang.String.instancehelper_equals(this.studentId[j], this.studentIdOld[j]));
 				this.studentNameOld[j] = this.studentName[j];
 				this.studentName[j] = r.getName();
-				this.studentNameDirty[j] = !(global::java.lang.String.instancehelper_equals(this.studentName[j], (object)this.studentNameOld[j]));
+				this.studentNameDirty[j] = !(global::java.lang.String.instancehelper_equals(this.studentName[j], this.studentNameOld[j]));
 				this.responseOld[j] = this.response[j];
 				this.response[j] = r.getResponse();
-				this.responseDirty[j] = !(global::java.lang.String.instancehelper_equals(this.response[j], (object)this.responseOld[j]));
+				this.responseDirty[j] = !(global::java.lang.String.instancehelper_equals(this.response[j], this.responseOld[j]));
 				this.okOld[j] = this.ok[j];
 				this.ok[j] = global::java.lang.Boolean.valueOf(r.isCorrect());
 				this.okDirty[j] = this.ok[j] != this.okOld[j];
@@ -108,13 +108,13 @@ namespace garvino.dm.deviceapi
 			{
 				this.studentIdOld[j] = this.studentId[j];
 				this.studentId[j] = "";
-				this.studentIdDirty[j] = !(global::java.lang.String.instancehelper_equals(this.studentId[j], (object)this.studentIdOld[j]));
+				this.studentIdDirty[j] = !(global::java.lang.String.instancehelper_equals(this.studentId[j], this.studentIdOld[j]));
 				this.studentNameOld[j] = this.studentName[j];
 				this.studentName[j] = "";
-				this.studentNameDirty[j] = !(global::java.lang.String.instancehelper_equals(this.studentName[j], (object)this.studentNameOld[j]));
+				this.studentNameDirty[j] = !(global::java.lang.String.instancehelper_equals(this.studentName[j], this.studentNameOld[j]));
 				this.responseOld[j] = this.response[j];
 				this.response[j] = "";
-				this.responseDirty[j] = !(global::java.lang.String.instancehelper_equals(this.response[j], (object)this.responseOld[j]));
+				this.responseDirty[j] = !(global::java.lang.String.instancehelper_equals(this.response[j], this.responseOld[j]));
 				this.okOld[j] = this.ok[j];
 				// A null ok value marks an empty row; getLineData draws two spaces for it.
 				this.ok[j] = default(global::java.lang.Boolean);
@@ -127,10 +127,10 @@ namespace garvino.dm.deviceapi
 		protected internal override void generateMobiScreenData()
 		{
 			// Row updates come first, then the footer only when the percentage changed.
-			this.screenLines.addAll((global::java.util.Collection)this.getLineData());
+			this.screenLines.addAll(this.getLineData());
 			if (this.pctCorrectDirty)
 			{
-				this.screenLines.addAll((global::java.util.Collection)this.getFooterData());
+				this.screenLines.addAll(this.getFooterData());
 			}
 		}
 
@@ -184,53 +184,53 @@ namespace garvino.dm.deviceapi
 				{
 					// The x value is sent as one low byte with the high byte 0, so it must stay
 					// below 256.
-					retval.add((object)new byte[] { (byte)(0x80 + 4), 0, (byte)this.getIdX(), (byte)(i * this.getNextPosY() + this.getItemPosY()) });
-					string str = global::org.apache.commons.lang.StringUtils.rightPad(this.studentId[i], 4);
-					if (global::java.lang.String.instancehelper_length(str) > 4)
+					retval.add(new byte[] { PG_SETTEXTPOS_TAG, 0, (byte)this.getIdX(), (byte)(i * this.getNextPosY() + this.getItemPosY()) });
+					string padded = global::org.apache.commons.lang.StringUtils.rightPad(this.studentId[i], 4);
+					if (global::java.lang.String.instancehelper_length(padded) > 4)
 					{
-						str = global::java.lang.String.instancehelper_substring(str, 0, 4);
+						padded = global::java.lang.String.instancehelper_substring(padded, 0, 4);
 					}
-					retval.add((object)global::java.lang.String.instancehelper_getBytes(str));
+					retval.add(global::java.lang.String.instancehelper_getBytes(padded));
 				}
 				if (this.studentNameDirty[i])
 				{
-					retval.add((object)new byte[] { (byte)(0x80 + 4), 0, (byte)this.getNameX(), (byte)(i * this.getNextPosY() + this.getItemPosY()) });
-					string str = global::org.apache.commons.lang.StringUtils.rightPad(this.studentName[i], this.getNumOfNameChars());
-					if (global::java.lang.String.instancehelper_length(str) > this.getNumOfNameChars())
+					retval.add(new byte[] { PG_SETTEXTPOS_TAG, 0, (byte)this.getNameX(), (byte)(i * this.getNextPosY() + this.getItemPosY()) });
+					string padded = global::org.apache.commons.lang.StringUtils.rightPad(this.studentName[i], this.getNumOfNameChars());
+					if (global::java.lang.String.instancehelper_length(padded) > this.getNumOfNameChars())
 					{
-						str = global::java.lang.String.instancehelper_substring(str, 0, this.getNumOfNameChars());
+						padded = global::java.lang.String.instancehelper_substring(padded, 0, this.getNumOfNameChars());
 					}
 					// Names go out as UTF-8, while id and response use the platform default
 					// encoding.
-					retval.add((object)this.getEncodedBytes(str, "UTF-8"));
+					retval.add(this.getEncodedBytes(padded, "UTF-8"));
 				}
 				if (this.responseDirty[i])
 				{
-					retval.add((object)new byte[] { (byte)(0x80 + 4), (byte)global::garvino.dm.deviceapi.MobiReport.getMsb(this.getResponseX()), (byte)global::garvino.dm.deviceapi.MobiReport.getLsb(this.getResponseX()), (byte)(i * this.getNextPosY() + this.getItemPosY()) });
-					string str = global::org.apache.commons.lang.StringUtils.rightPad(this.response[i], 8);
-					if (global::java.lang.String.instancehelper_length(str) > 8)
+					retval.add(new byte[] { PG_SETTEXTPOS_TAG, global::garvino.dm.deviceapi.MobiReport.getMsb(this.getResponseX()), global::garvino.dm.deviceapi.MobiReport.getLsb(this.getResponseX()), (byte)(i * this.getNextPosY() + this.getItemPosY()) });
+					string padded = global::org.apache.commons.lang.StringUtils.rightPad(this.response[i], 8);
+					if (global::java.lang.String.instancehelper_length(padded) > 8)
 					{
-						str = global::java.lang.String.instancehelper_substring(str, 0, 8);
+						padded = global::java.lang.String.instancehelper_substring(padded, 0, 8);
 					}
-					retval.add((object)global::java.lang.String.instancehelper_getBytes(str));
+					retval.add(global::java.lang.String.instancehelper_getBytes(padded));
 				}
 				if (this.okDirty[i])
 				{
 					if (this.ok[i] == null)
 					{
 						// Two spaces clear a previous mark on a row that is now empty.
-						retval.add((object)new byte[] { (byte)(0x80 + 4), 1, (byte)this.getOkX(), (byte)(i * this.getNextPosY() + this.getItemPosY()), (byte)0x20, (byte)0x20 });
+						retval.add(new byte[] { PG_SETTEXTPOS_TAG, 1, (byte)this.getOkX(), (byte)(i * this.getNextPosY() + this.getItemPosY()), (byte)0x20, (byte)0x20 });
 					}
 					else
 					{
-						retval.add((object)new byte[] { (byte)(0x80 + 4), 1, (byte)this.getOkX(), (byte)(i * this.getNextPosY() + this.getItemPosY()) });
+						retval.add(new byte[] { PG_SETTEXTPOS_TAG, 1, (byte)this.getOkX(), (byte)(i * this.getNextPosY() + this.getItemPosY()) });
 						if (this.ok[i].booleanValue())
 						{
-							retval.add((object)new byte[] { (byte)' ', 6 }); // Checkmark
+							retval.add(new byte[] { (byte)' ', 6 }); // Checkmark
 						}
 						else
 						{
-							retval.add((object)new byte[] { (byte)' ', 21 }); // X
+							retval.add(new byte[] { (byte)' ', 21 }); // X
 						}
 					}
 				}
@@ -247,10 +247,10 @@ namespace garvino.dm.deviceapi
             // label.
             int fromX = 0 + OFFSET + 235;
             lines.add(new byte[] {
-                (byte) (0x80 + 4), (byte) MobiReport.getMsb(fromX), (byte) MobiReport.getLsb(fromX), (byte) this.getTotalY()
+                PG_SETTEXTPOS_TAG, MobiReport.getMsb(fromX), MobiReport.getLsb(fromX), (byte) this.getTotalY()
             });
             // Padded to 6 characters so a shorter value hides the previous one.
-            lines.add((object)global::java.lang.String.instancehelper_getBytes(global::org.apache.commons.lang.StringUtils.rightPad(this.data.getCurrentQuestionPercentCorrectStr(), 6)));
+            lines.add(global::java.lang.String.instancehelper_getBytes(global::org.apache.commons.lang.StringUtils.rightPad(this.data.getCurrentQuestionPercentCorrectStr(), 6)));
             return lines;
 		}
 

@@ -58,7 +58,7 @@ namespace garvino.dm.deviceapi {
 		/// </summary>
 		protected internal override void initializeScreen() {
 			screenLines.add(new byte[] { 
-				(byte) PG_FORMAT_TAG, (byte) FG_COLOR, (byte) BG_COLOR, FF, (byte) PG_NUM_ROWS_COLS_TAG, 30, ROWS
+				(byte) PG_FORMAT_TAG, FG_COLOR, BG_COLOR, FF, (byte) PG_NUM_ROWS_COLS_TAG, 30, ROWS
 			});
 			screenLines.add(new byte[] {
 				PG_SETTEXTPOS_TAG, 0, 0, unchecked((byte) 0xAF)
@@ -76,12 +76,12 @@ namespace garvino.dm.deviceapi {
 		
 		protected internal override ArrayList getLineData() {
 			ArrayList lineData = new ArrayList();
-			ArrayList tempData = base.getLineData();
+			ArrayList items = base.getLineData();
 			// The column command is added only when the page has changes, so an unchanged page
 			// produces no bytes.
-			if(tempData.size() > 0) {
+			if(items.size() > 0) {
 				lineData.add(new byte[] { (byte) PG_NUM_ROWS_COLS_TAG, 30, ROWS });
-				lineData.addAll(tempData);
+				lineData.addAll(items);
 			}
 			return lineData;
 		}

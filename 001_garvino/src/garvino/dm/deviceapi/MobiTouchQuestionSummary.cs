@@ -62,25 +62,25 @@ public MobiTouchQuestionSummary(IMobiReportData pData) : base(pData) {
 /// </summary>
 protected internal override void initializeScreen() {
          logger.info("Adding page init data.");
-     screenLines.add(unchecked(new byte[]{(byte)129, (byte)MobiReport.FG_COLOR, (byte)MobiReport.BG_COLOR, (byte)128, 30, 9, 12}));
-     screenLines.add(unchecked(new byte[]{(byte)129, (byte)MobiReport.FG_COLOR, (byte)MobiReport.BG_COLOR}));
-     screenLines.add(new byte[]{(byte)132, 0, 0, (byte)175});
-     screenLines.add(new byte[]{(byte)133, (byte)255, 1});
-     screenLines.add(new byte[]{(byte)132, 1, 0, (byte)175});
-     screenLines.add(new byte[]{(byte)133, (byte)225, 1});
+     screenLines.add(unchecked(new byte[]{PG_FORMAT_TAG, MobiReport.FG_COLOR, MobiReport.BG_COLOR, PG_NUM_ROWS_COLS_TAG, 30, ROWS, FF}));
+     screenLines.add(unchecked(new byte[]{PG_FORMAT_TAG, MobiReport.FG_COLOR, MobiReport.BG_COLOR}));
+     screenLines.add(new byte[]{PG_SETTEXTPOS_TAG, 0, 0, (byte)175});
+     screenLines.add(new byte[]{PG_LOADSCREEN_TAG, (byte)255, 1});
+     screenLines.add(new byte[]{PG_SETTEXTPOS_TAG, 1, 0, (byte)175});
+     screenLines.add(new byte[]{PG_LOADSCREEN_TAG, (byte)225, 1});
      }
 
 /// <summary>
 /// The leading command is added only when some field changed, so an unchanged page adds nothing.
 /// </summary>
 protected internal override java.util.ArrayList getLineData() {
-         java.util.ArrayList @out = new java.util.ArrayList();
+         java.util.ArrayList lineData = new java.util.ArrayList();
          java.util.ArrayList items = base.getLineData();
          if (items.size() > 0) {
-             @out.add(new byte[]{(byte)128, 30, 9});
-             @out.addAll(items);
+             lineData.add(new byte[]{PG_NUM_ROWS_COLS_TAG, 30, ROWS});
+             lineData.addAll(items);
      }
-         return @out;
+         return lineData;
      }
 
 /// <summary>

@@ -71,31 +71,31 @@ namespace garvino.dm.deviceapi
 		protected internal override void initializeScreen()
 		{
 			// Clear and Start Frame 2
-			this.screenLines.add((object)new byte[] { (byte)(0x80 + 1), (byte)global::garvino.dm.deviceapi.MobiReport.FG_COLOR, (byte)global::garvino.dm.deviceapi.MobiReport.BG_COLOR, (byte)12,
-            (byte)0x80, (byte)26, (byte)12 });
+			this.screenLines.add(new byte[] { PG_FORMAT_TAG, global::garvino.dm.deviceapi.MobiReport.FG_COLOR, global::garvino.dm.deviceapi.MobiReport.BG_COLOR, FF,
+            PG_NUM_ROWS_COLS_TAG, COLS, ROWS });
 			// ID
-			this.screenLines.add((object)new byte[] { (byte)(0x80 + 4), 0, (byte)this.getIdX(), 0 });
+			this.screenLines.add(new byte[] { PG_SETTEXTPOS_TAG, 0, (byte)this.getIdX(), 0 });
 			// Labels are localized here, not spelled out in ASCII as on the smaller device.
 			this.screenLines.add((global::garvino.dm.deviceapi.MobiManager.localizeMobiTouchMessageAsBytes("ID")));
 			// STUDENT
-			this.screenLines.add((object)new byte[] { (byte)(0x80 + 4), 0, (byte)this.getNameX(), 0 });
+			this.screenLines.add(new byte[] { PG_SETTEXTPOS_TAG, 0, (byte)this.getNameX(), 0 });
 			this.screenLines.add((global::garvino.dm.deviceapi.MobiManager.localizeMobiTouchMessageAsBytes("STUDENT")));
 			// RESPONSE
-			this.screenLines.add((object)new byte[] { (byte)(0x80 + 4), (byte)global::garvino.dm.deviceapi.MobiReport.getMsb(this.getResponseX()), (byte)global::garvino.dm.deviceapi.MobiReport.getLsb(this.getResponseX()), 0 });
+			this.screenLines.add(new byte[] { PG_SETTEXTPOS_TAG, global::garvino.dm.deviceapi.MobiReport.getMsb(this.getResponseX()), global::garvino.dm.deviceapi.MobiReport.getLsb(this.getResponseX()), 0 });
 			this.screenLines.add((global::garvino.dm.deviceapi.MobiManager.localizeMobiTouchMessageAsBytes("RESPONSE")));
 			// OK
-			this.screenLines.add((object)new byte[] { (byte)(0x80 + 4), 1, (byte)this.getOkX(), 0 });
+			this.screenLines.add(new byte[] { PG_SETTEXTPOS_TAG, 1, (byte)this.getOkX(), 0 });
 			this.screenLines.add((global::garvino.dm.deviceapi.MobiManager.localizeMobiTouchMessageAsBytes("OK")));
 			// Clear and Start Frame 1 - Draw Table
-			this.screenLines.add((object)new byte[] { (byte)(0x80 + 1), (byte)global::garvino.dm.deviceapi.MobiReport.FG_COLOR, (byte)global::garvino.dm.deviceapi.MobiReport.BG_COLOR });
-			this.screenLines.add((object)new byte[] { (byte)(0x80 + 4), 0, 0, 22 }); // first horizontal line
-			this.screenLines.add((object)new byte[] { (byte)(0x80 + 5), (byte)255, 1 });
-			this.screenLines.add((object)new byte[] { (byte)(0x80 + 4), 1, 0, 22 }); // second horizontal line
-			this.screenLines.add((object)new byte[] { (byte)(0x80 + 5), (byte)225, 1 });
-			this.screenLines.add((object)new byte[] { (byte)(0x80 + 4), 0, 0, 175 }); // last horizontal line
-			this.screenLines.add((object)new byte[] { (byte)(0x80 + 5), (byte)255, 1 });
-			this.screenLines.add((object)new byte[] { (byte)(0x80 + 4), 1, 0, 175 }); // last horizontal line
-			this.screenLines.add((object)new byte[] { (byte)(0x80 + 5), (byte)225, 1 });
+			this.screenLines.add(new byte[] { PG_FORMAT_TAG, global::garvino.dm.deviceapi.MobiReport.FG_COLOR, global::garvino.dm.deviceapi.MobiReport.BG_COLOR });
+			this.screenLines.add(new byte[] { PG_SETTEXTPOS_TAG, 0, 0, 22 }); // first horizontal line
+			this.screenLines.add(new byte[] { PG_LOADSCREEN_TAG, (byte)255, 1 });
+			this.screenLines.add(new byte[] { PG_SETTEXTPOS_TAG, 1, 0, 22 }); // second horizontal line
+			this.screenLines.add(new byte[] { PG_LOADSCREEN_TAG, (byte)225, 1 });
+			this.screenLines.add(new byte[] { PG_SETTEXTPOS_TAG, 0, 0, 175 }); // last horizontal line
+			this.screenLines.add(new byte[] { PG_LOADSCREEN_TAG, (byte)255, 1 });
+			this.screenLines.add(new byte[] { PG_SETTEXTPOS_TAG, 1, 0, 175 }); // last horizontal line
+			this.screenLines.add(new byte[] { PG_LOADSCREEN_TAG, (byte)225, 1 });
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -109,8 +109,8 @@ namespace garvino.dm.deviceapi
 			{
 				// Switches back to the row frame before the row data, because initializeScreen
 				// leaves frame 1 active.
-				retval.add((object)new byte[] { (byte)0x80, 30, 12 });
-				retval.addAll((global::java.util.Collection)lineData);
+				retval.add(new byte[] { PG_NUM_ROWS_COLS_TAG, 30, ROWS });
+				retval.addAll(lineData);
 			}
 			return retval;
 		}
