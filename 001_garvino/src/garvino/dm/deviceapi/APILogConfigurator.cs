@@ -36,20 +36,20 @@ internal sealed class APILogConfigurator : java.lang.Object
 			// A failed delete does not stop logging setup.
 			java.lang.System.@out.println(new java.lang.StringBuilder().append("Failed to remove existing log file: ").append(java.lang.Throwable.instancehelper_getMessage(ex)).toString());
 		}
-		string text;
+		string resourceName;
 		// macOS, or an os.name starting with "Unix 10.", selects the Mac properties resource.
 		if (garvino.dm.deviceapi.xml.OSdetection.isMacOS() || java.lang.System.getProperty("os.name").StartsWith("Unix 10.", StringComparison.Ordinal))
 		{
-			text = "garvino/dm/deviceapi/garviNoLoggingMac.properties";
+			resourceName = "garvino/dm/deviceapi/garviNoLoggingMac.properties";
 		}
 		else
 		{
-			text = "garvino/dm/deviceapi/garviNoLogging.properties";
+			resourceName = "garvino/dm/deviceapi/garviNoLogging.properties";
 		}
-		java.lang.System.@out.println(new java.lang.StringBuilder().append("Using logging resource name [").append(text).append("]").toString());
+		java.lang.System.@out.println(new java.lang.StringBuilder().append("Using logging resource name [").append(resourceName).append("]").toString());
 		// Tries the class loader resource first. The working-directory fallback uses the same file
 		// name on every platform.
-		java.io.InputStream inputStream = this.getClass().getClassLoader().getResourceAsStream(text);
+		java.io.InputStream inputStream = this.getClass().getClassLoader().getResourceAsStream(resourceName);
 		if (inputStream == null)
 		{
 			try
@@ -108,21 +108,21 @@ internal sealed class APILogConfigurator : java.lang.Object
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	private string getLogFilename()
 	{
-		string text = java.lang.System.getProperty("user.home");
+		string filename = java.lang.System.getProperty("user.home");
 		// Appends a separator only when one is missing; for example, "/home/a" becomes "/home/a/".
-		if (!text.EndsWith(java.io.File.separator, StringComparison.Ordinal))
+		if (!filename.EndsWith(java.io.File.separator, StringComparison.Ordinal))
 		{
-			text = new java.lang.StringBuilder().append(text).append(java.io.File.separator).toString();
+			filename = new java.lang.StringBuilder().append(filename).append(java.io.File.separator).toString();
 		}
 		if (garvino.dm.deviceapi.xml.OSdetection.isMacOS() || java.lang.System.getProperty("os.name").StartsWith("Unix 10.", StringComparison.Ordinal))
 		{
-			text = new java.lang.StringBuilder().append(text).append("/Library/Application Support/garviNo/Device Manager/DeviceAPI.log").toString();
+			filename = new java.lang.StringBuilder().append(filename).append("/Library/Application Support/garviNo/Device Manager/DeviceAPI.log").toString();
 		}
 		else
 		{
-			text = new java.lang.StringBuilder().append(text).append("/garviNo/Device Manager/DeviceAPI.log").toString();
+			filename = new java.lang.StringBuilder().append(filename).append("/garviNo/Device Manager/DeviceAPI.log").toString();
 		}
-		return text;
+		return filename;
 	}
 
 }

@@ -18,7 +18,7 @@ namespace garvino.dm.deviceapi
 		}
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public BroadcastInfoEvent(object obj) : base(obj)
+		public BroadcastInfoEvent(object source) : base(source)
 		{
 		}
 		

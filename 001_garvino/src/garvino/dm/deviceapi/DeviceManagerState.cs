@@ -29,10 +29,9 @@ namespace garvino.dm.deviceapi
 			// Stays -1 when no ServerPort key is present, such as after a failed load; a stored
 			// value that is not an integer throws NumberFormatException instead.
 			int port = -1;
-			if (((global::java.util.Hashtable)state).containsKey((object)"ServerPort"))
+			if (state.containsKey("ServerPort"))
 			{
-				string val = (string)((global::java.util.Hashtable)state).get((object)"ServerPort");
-				port = global::java.lang.Integer.parseInt(val);
+				port = global::java.lang.Integer.parseInt((string)state.get("ServerPort"));
 			}
 			return port;
 		}
@@ -47,24 +46,24 @@ namespace garvino.dm.deviceapi
 			global::java.io.File statefile = new global::java.io.File(filename);
 			if (statefile.exists())
 			{
-				global::java.io.FileInputStream isr = default(global::java.io.FileInputStream);
+				global::java.io.FileInputStream input = default(global::java.io.FileInputStream);
 				try
 				{
-					isr = new global::java.io.FileInputStream(filename);
-					state.load((global::java.io.InputStream)isr);
+					input = new global::java.io.FileInputStream(filename);
+					state.load(input);
 					logger.info("DeviceManager state loaded successfully");
 				}
 				catch (global::java.io.IOException e)
 				{
 					// Partial data from a failed read is cleared so no half-loaded port survives.
 					state.clear();
-					logger.log(global::java.util.logging.Level.SEVERE, new global::java.lang.StringBuilder().append("Failed to read DeviceManager state file at [").append(filename).append("] - this will prevent the application from connecting to DeviceManager").toString(), (global::System.Exception)e);
+					logger.log(global::java.util.logging.Level.SEVERE, new global::java.lang.StringBuilder().append("Failed to read DeviceManager state file at [").append(filename).append("] - this will prevent the application from connecting to DeviceManager").toString(), e);
 				}
 				finally
 				{
-					if (isr != null)
+					if (input != null)
 					{
-						isr.close();
+						input.close();
 					}
 				}
 			}
@@ -80,8 +79,7 @@ namespace garvino.dm.deviceapi
 		{
 			// The location always ends with a separator, so plain concatenation gives a valid
 			// path.
-			string fname = new global::java.lang.StringBuilder().append(this.getDMPropertyFileLocation()).append("DeviceManagerState.properties").toString();
-			return fname;
+			return new global::java.lang.StringBuilder().append(this.getDMPropertyFileLocation()).append("DeviceManagerState.properties").toString();
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -115,7 +113,7 @@ namespace garvino.dm.deviceapi
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public virtual string getUserProfileFolder(string str)
+		public virtual string getUserProfileFolder(string subfolder)
 		{
 			string location = default(string);
 			try
@@ -135,9 +133,9 @@ namespace garvino.dm.deviceapi
 						{
 							location = new global::java.lang.StringBuilder().append(location).append("\\").toString();
 						}
-						if (str != null)
+						if (subfolder != null)
 						{
-							location = new global::java.lang.StringBuilder().append(location).append(str).toString();
+							location = new global::java.lang.StringBuilder().append(location).append(subfolder).toString();
 						}
 						global::java.io.File dataFolder = new global::java.io.File(location);
 						if (!dataFolder.exists())
@@ -155,7 +153,7 @@ namespace garvino.dm.deviceapi
 			{
 				// On failure the value reached so far is still returned, so the caller may get a
 				// path whose folder was not created.
-				logger.log(global::java.util.logging.Level.SEVERE, new global::java.lang.StringBuilder().append("Failed to create user profile data folder [").append(location).append("] - falling back to user home file location").toString(), (global::System.Exception)e);
+				logger.log(global::java.util.logging.Level.SEVERE, new global::java.lang.StringBuilder().append("Failed to create user profile data folder [").append(location).append("] - falling back to user home file location").toString(), e);
 			}
 			// If APPDATA names a missing folder, null comes back, so the caller falls back to the
 			// home folder.
@@ -181,32 +179,32 @@ namespace garvino.dm.deviceapi
 				logger.info("Deleting old state file");
 				statefile.delete();
 			}
-			global::java.io.FileOutputStream osr = default(global::java.io.FileOutputStream);
+			global::java.io.FileOutputStream output = default(global::java.io.FileOutputStream);
 			try
 			{
-				osr = new global::java.io.FileOutputStream(filename);
-				state.store((global::java.io.OutputStream)osr, (string)null);
+				output = new global::java.io.FileOutputStream(filename);
+				state.store(output, null);
 				// The file is removed when the JVM exits, so the port is only available while this
 				// process runs.
 				statefile.deleteOnExit();
 			}
 			catch (global::java.io.IOException e)
 			{
-				logger.log(global::java.util.logging.Level.SEVERE, "Unable to write state file - this will prevent client applications from being able to connect to DeviceManager", (global::System.Exception)e);
+				logger.log(global::java.util.logging.Level.SEVERE, "Unable to write state file - this will prevent client applications from being able to connect to DeviceManager", e);
 			}
 			finally
 			{
-				if (osr != null)
+				if (output != null)
 				{
-					osr.close();
+					output.close();
 				}
 			}
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public virtual void setServerPort(int i)
+		public virtual void setServerPort(int port)
 		{
-			((global::java.util.Hashtable)state).put((object)"ServerPort", (object)new global::java.lang.StringBuilder().append("").append(i).toString());
+			state.put("ServerPort", new global::java.lang.StringBuilder().append("").append(port).toString());
 		}
 
 		[IKVM.Attributes.HideFromJava]

@@ -14,8 +14,8 @@ namespace garvino.dm.deviceapi
 			this.versionInfo = versionInfo;
 		}
 
-		public DeviceManagerVersionEvent(object val)
-			: base(val)
+		public DeviceManagerVersionEvent(object source)
+			: base(source)
 		{
 
 		}

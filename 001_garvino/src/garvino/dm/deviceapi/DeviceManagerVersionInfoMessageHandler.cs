@@ -23,9 +23,9 @@ namespace garvino.dm.deviceapi
 			logger.info("Set message to version info message handler.");
 			if (!(icm is garvino.dm.deviceapi.xml.messages.DeviceManagerVersionInfoMessage))
 			{
-				string text = java.lang.String.format(MessageHandler.defaultErrorMessageFormat, new object[] { "DeviceManagerVersionInfoMessage" });
-				logger.severe(text);
-				throw new java.lang.IllegalArgumentException(text);
+				string errorMessage = java.lang.String.format(MessageHandler.defaultErrorMessageFormat, new object[] { "DeviceManagerVersionInfoMessage" });
+				logger.severe(errorMessage);
+				throw new java.lang.IllegalArgumentException(errorMessage);
 			}
 			message = (garvino.dm.deviceapi.xml.messages.DeviceManagerVersionInfoMessage)icm;
 		}

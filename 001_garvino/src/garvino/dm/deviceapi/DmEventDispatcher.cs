@@ -88,15 +88,15 @@ namespace garvino.dm.deviceapi
 		/// <summary>
 		/// Catches everything: an exception escaping to the MessageDispatcher would stop it for good.
 		/// </summary>
-		public void messageAvailable(string str)
+		public void messageAvailable(string xml)
 		{
 			try
 			{
-				IClientMessage message = readMessage(str);
+				IClientMessage message = readMessage(xml);
 				MessageHandler handler;
 				if (message == null || !handlers.TryGetValue(message.GetType(), out handler))
 				{
-					logger.info(new java.lang.StringBuilder().append("No handler for message: ").append(str).toString());
+					logger.info(new java.lang.StringBuilder().append("No handler for message: ").append(xml).toString());
 					return;
 				}
 				handler.setMessage(message);
@@ -104,7 +104,7 @@ namespace garvino.dm.deviceapi
 			}
 			catch (System.Exception e)
 			{
-				logger.log(Level.WARNING, new java.lang.StringBuilder().append("Failed to handle message: ").append(str).toString(), e);
+				logger.log(Level.WARNING, new java.lang.StringBuilder().append("Failed to handle message: ").append(xml).toString(), e);
 			}
 		}
 	}

@@ -12,6 +12,6 @@ namespace garvino.dm.deviceapi
 		/// <summary>
 		/// The string is the message exactly as it was received.
 		/// </summary>
-		void messageAvailable(string str);
+		void messageAvailable(string xml);
 	}
 }

@@ -11,15 +11,15 @@ namespace garvino.dm.deviceapi
 	{
 		int getQuestionNumber();
 
-		void setQuestionNumber(int i);
+		void setQuestionNumber(int questionNumber);
 
 		int getNumCorrect();
 
-		void setNumCorrect(int i);
+		void setNumCorrect(int numCorrect);
 
 		int getNumIncorrect();
 
-		void setNumIncorrect(int i);
+		void setNumIncorrect(int numIncorrect);
 
 		/// <summary>
 		/// The string form is meant for display.
@@ -28,6 +28,6 @@ namespace garvino.dm.deviceapi
 
 		string getPercentCorrectStr();
 
-		void setPercentCorrect(double d);
+		void setPercentCorrect(double percentCorrect);
 	}
 }

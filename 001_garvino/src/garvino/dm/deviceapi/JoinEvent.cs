@@ -12,7 +12,7 @@ namespace garvino.dm.deviceapi
 		private garvino.dm.deviceapi.xml.IJoin join;
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public JoinEvent(object obj) : base(obj)
+		public JoinEvent(object source) : base(source)
 		{
 		}
 

@@ -37,11 +37,11 @@ internal sealed class MessageDispatcher : java.lang.Object , java.lang.Runnable
 			{
 				// The LinkedBlockingQueue is unbounded, so put only fails when the caller is
 				// interrupted. In that case the message is lost and the failure is logged.
-				queue.put((object)message);
+				queue.put(message);
 			}
 			catch (java.lang.InterruptedException ex) 
 			{
-				this.logger.log(java.util.logging.Level.SEVERE, new java.lang.StringBuilder().append("Unexpected exception while adding an object to the messagequeue!").append((object)ex).toString());
+				this.logger.log(java.util.logging.Level.SEVERE, new java.lang.StringBuilder().append("Unexpected exception while adding an object to the messagequeue!").append(ex).toString());
 			}
 		}
 	}
@@ -60,7 +60,7 @@ internal sealed class MessageDispatcher : java.lang.Object , java.lang.Runnable
 		this.eventDispatcherList = new java.util.ArrayList();
 		// Every field is assigned before the thread starts, because run may begin before the
 		// constructor returns. As a daemon thread it does not keep the process alive.
-		this.dispatchThread = new java.lang.Thread((java.lang.Runnable)this, "MessageDispatcher");
+		this.dispatchThread = new java.lang.Thread(this, "MessageDispatcher");
 		this.dispatchThread.setDaemon(true);
 		this.dispatchThread.start();
 	}
@@ -75,7 +75,7 @@ internal sealed class MessageDispatcher : java.lang.Object , java.lang.Runnable
 			java.util.List syncRoot;
 			// The exited flag makes sure the monitor is released exactly once, even if clear
 			// throws.
-			System.Threading.Monitor.Enter((object)(syncRoot = this.eventDispatcherList));
+			System.Threading.Monitor.Enter(syncRoot = this.eventDispatcherList);
 			bool exited = false;
 			try
 			{
@@ -128,14 +128,13 @@ internal sealed class MessageDispatcher : java.lang.Object , java.lang.Runnable
 	{
 		int result = 1;
 		java.util.List syncRoot;
-		System.Threading.Monitor.Enter((object)(syncRoot = this.eventDispatcherList));
+		System.Threading.Monitor.Enter(syncRoot = this.eventDispatcherList);
 		bool exited = false;
 		try
 		{
 			// A listener already in the list is not added again, and the method still returns
 			// true.
-			bool res=this.eventDispatcherList.contains(listener);  
-            if (!res)
+			if (!this.eventDispatcherList.contains(listener))
 			{
 				this.logger.info("Registering dispatchListener");
 				result = (this.eventDispatcherList.add(listener) ? 1 : 0);
@@ -157,7 +156,7 @@ internal sealed class MessageDispatcher : java.lang.Object , java.lang.Runnable
 	public bool unregisterDispatcherListener(garvino.dm.deviceapi.IEventDispatcher listener)
 	{
 		java.util.List syncRoot;
-		System.Threading.Monitor.Enter((object)(syncRoot = this.eventDispatcherList));
+		System.Threading.Monitor.Enter(syncRoot = this.eventDispatcherList);
 		bool exited = false;
 		int result;
 		try
@@ -182,7 +181,7 @@ internal sealed class MessageDispatcher : java.lang.Object , java.lang.Runnable
 	public void fireDispatcherMessage(string message)
 	{
 		java.util.List syncRoot;
-		System.Threading.Monitor.Enter((object)(syncRoot = this.eventDispatcherList));
+		System.Threading.Monitor.Enter(syncRoot = this.eventDispatcherList);
 		bool exited = false;
 		try
 		{

@@ -19,9 +19,9 @@ namespace garvino.dm.deviceapi
 			logger.info("Set message to next report message handler.");
 			if (!(message is garvino.dm.deviceapi.xml.messages.NextMobiReportMessage))
 			{
-				string text = java.lang.String.format(MessageHandler.defaultErrorMessageFormat, new object[] { "NextMobiReportMessage" });
-				logger.severe(text);
-				throw new java.lang.IllegalArgumentException(text);
+				string errorMessage = java.lang.String.format(MessageHandler.defaultErrorMessageFormat, new object[] { "NextMobiReportMessage" });
+				logger.severe(errorMessage);
+				throw new java.lang.IllegalArgumentException(errorMessage);
 			}
 		}
 

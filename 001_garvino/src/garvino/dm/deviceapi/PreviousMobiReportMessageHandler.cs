@@ -27,13 +27,12 @@ namespace garvino.dm.deviceapi
 			// is logged as severe and rejected with IllegalArgumentException.
 			if (!(message is garvino.dm.deviceapi.xml.messages.PreviousMobiReportMessage))
 			{
-				string text = java.lang.String.format(MessageHandler.defaultErrorMessageFormat, new object[]
+				string errorMessage = java.lang.String.format(MessageHandler.defaultErrorMessageFormat, new object[]
 				{
 					"PreviousMobiReportMessage"
 				});
-				PreviousMobiReportMessageHandler.logger.severe(text);
-				string text2 = text;
-				throw new java.lang.IllegalArgumentException(text2);
+				PreviousMobiReportMessageHandler.logger.severe(errorMessage);
+				throw new java.lang.IllegalArgumentException(errorMessage);
 			}
 		}
 
@@ -48,8 +47,8 @@ namespace garvino.dm.deviceapi
 		static PreviousMobiReportMessageHandler()
 		{
 			// Built once when the class loads, with the listener singleton as its source and a
-			// fixed second argument of 0.
-			PreviousMobiReportMessageHandler.e = new ReportEvent(DmListener.getInstance(), 0);
+			// fixed second argument of ReportEvent.PREVIOUS_REPORT.
+			PreviousMobiReportMessageHandler.e = new ReportEvent(DmListener.getInstance(), ReportEvent.PREVIOUS_REPORT);
 			PreviousMobiReportMessageHandler.logger = Logger.getLogger(global::ikvm.runtime.Util.getClassFromTypeHandle(typeof(PreviousMobiReportMessageHandler).TypeHandle).getName());
 		}
 	}

@@ -15,9 +15,9 @@ namespace garvino.dm.deviceapi
 			return questionNumber;
 		}
 
-		public virtual void setQuestionNumber(int i)
+		public virtual void setQuestionNumber(int questionNumber)
 		{
-			questionNumber = i;
+			this.questionNumber = questionNumber;
 		}
 
 		public virtual int getNumCorrect()
@@ -25,9 +25,9 @@ namespace garvino.dm.deviceapi
 			return numCorrect;
 		}
 
-		public virtual void setNumCorrect(int i)
+		public virtual void setNumCorrect(int numCorrect)
 		{
-			numCorrect = i;
+			this.numCorrect = numCorrect;
 		}
 
 		public virtual int getNumIncorrect()
@@ -35,9 +35,9 @@ namespace garvino.dm.deviceapi
 			return numIncorrect;
 		}
 
-		public virtual void setNumIncorrect(int i)
+		public virtual void setNumIncorrect(int numIncorrect)
 		{
-			numIncorrect = i;
+			this.numIncorrect = numIncorrect;
 		}
 
 		public virtual double getPercentCorrect()
@@ -50,9 +50,9 @@ namespace garvino.dm.deviceapi
 			return MobiReportData.getPercentString(percentCorrect);
 		}
 
-		public virtual void setPercentCorrect(double d)
+		public virtual void setPercentCorrect(double percentCorrect)
 		{
-			percentCorrect = d;
+			this.percentCorrect = percentCorrect;
 		}
 	}
 }

@@ -1,5 +1,5 @@
 namespace garvino.dm.deviceapi {
-    [IKVM.Attributes.SourceFileAttribute((System.String)null)]
+    [IKVM.Attributes.SourceFileAttribute(null)]
     public class ReportEvent : java.util.EventObject {
         public const System.Int32 PREVIOUS_REPORT = 0;
         public const System.Int32 NEXT_REPORT = 1;
@@ -11,10 +11,10 @@ namespace garvino.dm.deviceapi {
         public const System.Int32 RESET_DIRTY = 7;
         private System.Int32 command;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public virtual void setCommand(System.Int32 i) {
+        public virtual void setCommand(System.Int32 command) {
             // Any integer is accepted; a value outside the constants makes every is* method return
             // false.
-            command = i;
+            this.command = command;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public virtual System.Int32 getCommand() {
@@ -23,43 +23,43 @@ namespace garvino.dm.deviceapi {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public virtual bool isNextReport() {
             {
-                return command == 1;
+                return command == NEXT_REPORT;
             }
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public virtual bool isPreviousReport() {
             {
-                return command == 0;
+                return command == PREVIOUS_REPORT;
             }
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public virtual bool isNextPage() {
             {
-                return command == 3;
+                return command == NEXT_PAGE;
             }
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public virtual bool isPreviousPage() {
             {
-                return command == 2;
+                return command == PREVIOUS_PAGE;
             }
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public virtual bool isResetDirty() {
             {
-                return command == 7;
+                return command == RESET_DIRTY;
             }
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public ReportEvent(System.Object obj, System.Int32 i) : base(obj) {
+        public ReportEvent(System.Object source, System.Int32 command) : base(source) {
             {
                 // This -1 is overwritten at once by the argument on the next line.
-                command = -1;
-                this.command = i;
+                this.command = -1;
+                this.command = command;
             }
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public ReportEvent(System.Object obj) : base(obj) {
+        public ReportEvent(System.Object source) : base(source) {
             {
                 // -1 matches no constant, so an event built without a command answers false to
                 // every is* query until setCommand is called.

@@ -5,7 +5,7 @@ namespace garvino.dm.deviceapi
 	
 	/// <summary>
 	/// Event carrying a language change message. The message stays null until setLanguage is
-	/// called, and obj is the event source.
+	/// called, and source is the event source.
 	/// </summary>
 	public class ReportLanguageChangeEvent:java.util.EventObject
 	{
@@ -22,7 +22,7 @@ namespace garvino.dm.deviceapi
 		}
 		
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public ReportLanguageChangeEvent(System.Object obj):base(obj)
+		public ReportLanguageChangeEvent(System.Object source):base(source)
 		{
 		}
 	}

@@ -19,9 +19,9 @@ namespace garvino.dm.deviceapi
 			logger.info("Set message to report page ready message handler.");
 			if (!(icm is garvino.dm.deviceapi.xml.messages.ReportPageReadyMessage))
 			{
-				string text = java.lang.String.format(MessageHandler.defaultErrorMessageFormat, new object[] { "ReportPageReadyMessage" });
-				logger.severe(text);
-				throw new java.lang.IllegalArgumentException(text);
+				string errorMessage = java.lang.String.format(MessageHandler.defaultErrorMessageFormat, new object[] { "ReportPageReadyMessage" });
+				logger.severe(errorMessage);
+				throw new java.lang.IllegalArgumentException(errorMessage);
 			}
 			message = (garvino.dm.deviceapi.xml.messages.ReportPageReadyMessage)icm;
 		}

@@ -14,7 +14,7 @@ namespace garvino.dm.deviceapi
 		private garvino.dm.deviceapi.xml.IResponse response;
 		
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public ResponseEvent(object obj) : base(obj)
+		public ResponseEvent(object source) : base(source)
 		{
 		}
 		

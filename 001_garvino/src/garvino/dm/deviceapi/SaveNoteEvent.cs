@@ -6,7 +6,7 @@ namespace garvino.dm.deviceapi
 	[global::IKVM.Attributes.SourceFile(null)]
 	public sealed class SaveNoteEvent : SrsControllerEvent
 	{
-		public SaveNoteEvent(object obj) : base(obj)
+		public SaveNoteEvent(object source) : base(source)
 		{
 		}
 	}

@@ -6,7 +6,7 @@ namespace garvino.dm.deviceapi
 	[global::IKVM.Attributes.SourceFile(null)]
 	public sealed class SelectVerbalQuestionEvent : SrsControllerEvent
 	{
-		public SelectVerbalQuestionEvent(object obj) : base(obj)
+		public SelectVerbalQuestionEvent(object source) : base(source)
 		{
 		}
 	}

@@ -19,9 +19,9 @@ namespace garvino.dm.deviceapi
 			logger.info("Set message to capabilities message handler.");
 			if (!(icm is garvino.dm.deviceapi.xml.messages.SrsCapabilitiesMessage))
 			{
-				string text = java.lang.String.format(MessageHandler.defaultErrorMessageFormat, new object[] { "SrsCapabilitiesMessage" });
-				logger.severe(text);
-				throw new java.lang.IllegalArgumentException(text);
+				string errorMessage = java.lang.String.format(MessageHandler.defaultErrorMessageFormat, new object[] { "SrsCapabilitiesMessage" });
+				logger.severe(errorMessage);
+				throw new java.lang.IllegalArgumentException(errorMessage);
 			}
 			message = (garvino.dm.deviceapi.xml.messages.SrsCapabilitiesMessage)icm;
 		}

@@ -8,7 +8,7 @@ namespace garvino.dm.deviceapi
 	public class SrsControllerEvent : java.util.EventObject
 	{
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public SrsControllerEvent(object obj) : base(obj)
+		public SrsControllerEvent(object source) : base(source)
 		{
 		}
 	}
