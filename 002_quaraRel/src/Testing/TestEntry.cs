@@ -206,8 +206,7 @@ namespace quaraRel.Testing
                     {
                         answer = this.Responses[q.QuestionId].Value;
                     }
-                    bool qComplete = !String.IsNullOrEmpty(answer);
-                    completed.Add((qComplete) ? true : false);
+                    completed.Add(!String.IsNullOrEmpty(answer));
                 }
             }
             return completed;
@@ -294,8 +293,7 @@ namespace quaraRel.Testing
             // unsupported, none is left open, as in ToStatusBarData.
             if (total == 0)
                 return 100;
-            float percentage = (float)Math.Floor((double) (completed * 100 / total));
-            return (int) percentage;
+            return (int)Math.Floor((double) (completed * 100 / total));
         }
 
         public void MovePrev()

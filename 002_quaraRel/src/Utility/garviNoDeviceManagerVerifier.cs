@@ -36,11 +36,11 @@ namespace quaraRel.Utility
             if (DeviceManagerRegistryKey == null)
                 return false;
             Log.Debug("Reading registry key");
-            object obj = DeviceManagerRegistryKey.GetValue("DisplayVersion");
-            if (obj == null)
+            object displayVersion = DeviceManagerRegistryKey.GetValue("DisplayVersion");
+            if (displayVersion == null)
                 return false;
             Log.Debug("Converting to string");
-            string version = obj as string;
+            string version = displayVersion as string;
             if (version == null)
                 return false;
             Log.Debug("Converting to Version");
@@ -59,9 +59,7 @@ namespace quaraRel.Utility
         {
             try
             {
-                    eIServices eis = eIServices.getInstance();
-                    Settings.eIServices = eis;
-                
+                Settings.eIServices = eIServices.getInstance();
             }
             catch (Exception exc)
             {
